@@ -1,0 +1,4 @@
+public class EviziteStandartTanimlar
+{
+    public static eViziteDurumlari eViziteDurumu = eViziteDurumlari.Hepsi;
+}
