@@ -8,15 +8,12 @@ using System.Windows.Forms;
 using System.Data;
 using Ralvaro.Properties;
 using System.Threading;
-using mySQLİstemci;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Diagnostics;
 using System.IO;
 using System.Drawing.Imaging;
-using static Ralvaro.UserControls.Islemler;
-using Ralvaro.Controls;
 
 namespace Ralvaro.Dialogs
 {

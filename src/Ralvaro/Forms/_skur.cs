@@ -10,7 +10,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Ralvaro;
 using Tesseract;
-using SeleniumExtras.WaitHelpers;
 
 namespace Ralvaro.Forms
 {

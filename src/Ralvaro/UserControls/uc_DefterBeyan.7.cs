@@ -2,18 +2,10 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Ralvaro.Classes;
-using Ralvaro.Classes.SQL;
-using SeleniumExtras.WaitHelpers;
-using static Ralvaro.Classes.Database;
 using static Ralvaro.Classes.clsDefterBeyan;
 using System.ServiceModel.Channels;
 using System.Security.Cryptography;
-using static Ralvaro.Classes.clsBelgeOlusturma;
-using static Ralvaro.Classes.Carsi;
 using System.Security.Cryptography.X509Certificates;
-using Ralvaro.Classes.Hosahs;
-using Ralvaro.Classes.RALVARO_WebSSI;
-using Ralvaro.Classes.Parasut;
 using clsDefterBeyan = Ralvaro.Classes.clsDefterBeyan;
 
 namespace Ralvaro.UserControls

@@ -11,12 +11,11 @@ using OfficeOpenXml.Style;
 using System.Diagnostics;
 using System.Threading;
 using System.Drawing;
-using Ralvaro.GlobalKontrol;
 using System.Data;
 
 using Ralvaro.Classes;
-using Ralvaro.Classes.DefterBeyan_Beyannameler;
-using Ralvaro.Classes.ProgramTanimlar;
+using static Ralvaro.Classes.DefterBeyan_Beyannameler;
+using static Ralvaro.Classes.ProgramTanimlar;
 using Ralvaro.Forms;
 
 namespace Ralvaro.UserControls

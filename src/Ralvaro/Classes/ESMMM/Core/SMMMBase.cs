@@ -7,15 +7,6 @@ using System.Xml.Xsl;
 
 namespace Ralvaro.Classes.ESMMM.Core
 {
-    public interface ISMMMBase
-    {
-        int KonturSorgula();
-        void MakbuzGonder();
-        void MakbuzGoruntule();
-        void MakbuzKontrolEt();
-        void Login();
-        void Logout();
-    }
     /// <summary>
     /// Shared state for e-receipt providers: directory layout, the list of records to send, and
     /// stylesheet, logo and signature embedding.

@@ -4,7 +4,7 @@ using Newtonsoft.Json.Converters;
 // ReSharper disable PossibleNullReferenceException
 
 
-namespace DalnoTra.Class
+namespace Ralvaro.Classes
 {
     public partial class JsonCikti
     {

@@ -8,7 +8,7 @@ using System.Net;
 using System.Net.Security;
 using System.Text;
 
-namespace DalnoTra.Class
+namespace Ralvaro.Classes
 {
     public class clsRest
     {

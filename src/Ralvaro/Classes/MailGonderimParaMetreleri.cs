@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Mail;
 
-namespace DalnoTra.Class
+namespace Ralvaro.Classes
 {
     /// <summary>
     /// Mail Göndermek için kullanılacak parameteleri tutar

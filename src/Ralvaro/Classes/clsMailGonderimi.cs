@@ -1,6 +1,6 @@
 using System;
 
-namespace DalnoTra.Class
+namespace Ralvaro.Classes
 {
     using System;
     using System.Net.Mail;
