@@ -255,7 +255,7 @@ namespace Ralvaro.Classes
 		{
 			try
 			{
-				if (ProgramTanimlar.CagiranProgram == CagriFormu.Arac)
+				if (ProgramTanimlar.CagiranProgram == CagiranProgram.RalvaroDOS)
 				{
 					var _yaz = new StreamWriter(Dizin, true, Encoding.GetEncoding(857));
 					_yaz.WriteLine(Yazi);
@@ -599,7 +599,7 @@ namespace Ralvaro.Classes
 			return str.Substring(str.Length - length, length);
 		}
 
-		public static string Json_Guzellestir(string Json)
+		public static string Json_Guzellestir(this string Json)
 		{
 			try
 			{
