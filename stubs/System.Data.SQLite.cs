@@ -31,7 +31,7 @@ namespace System.Data.SQLite
             set { connection = value; Komut.Connection = value.Baglanti; }
         }
         public string CommandText { get => Komut.CommandText; set => Komut.CommandText = value; }
-        public DbParameterCollection Parameters => Komut.Parameters;
+        public SqliteParameterCollection Parameters => Komut.Parameters;
         public int ExecuteNonQuery() => Komut.ExecuteNonQuery();
         public DbDataReader ExecuteReader() => Komut.ExecuteReader();
     }
