@@ -1,3 +1,5 @@
+using File = Ralvaro.pelteRelClient.File;
+
 namespace Ralvaro.dtpESMMServiceClient {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

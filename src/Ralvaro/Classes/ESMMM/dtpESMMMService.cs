@@ -94,7 +94,7 @@ namespace Ralvaro.Classes.ESMMM
         {
             var yeni = "UBL2SMM";
             var gonderilecekBelgeVkNo = ProgramTanimlar.AlanTanimlar.webService_Kullanici;
-            SeVoucherPackResult result = eSMMMService.SendSeVoucherData(eSMMMTicket, dtpESMMServiceClient.File.Xml, Kayit.Gonderilecek_Dosya_Byte, gonderilecekBelgeVkNo, yeni, Kayit.alici.Eposta);
+            SeVoucherPackResult result = eSMMMService.SendSeVoucherData(eSMMMTicket, pelteRelClient.File.Xml, Kayit.Gonderilecek_Dosya_Byte, gonderilecekBelgeVkNo, yeni, Kayit.alici.Eposta);
             // A null result also throws, because a null ErrorCode compares unequal to 0.
             if (result?.ServiceResult == Result.Error || result?.ErrorCode != 0) { throw new Exception("Bir Hata ile karşılaşıldı...\n" + result?.ServiceResultDescription); }
         }
