@@ -105,6 +105,10 @@ namespace Ralvaro
                     {
                         ProgramTanimlar.GuvenlikKoduOtoGir = ini.OkuBool("Ayarlar", "GuvenlikKoduOtoGir");
                     }
+                    if (!ini.OkuString("Ayarlar", "Tarayici_ExeAdi").Equals(string.Empty))
+                        ProgramTanimlar.Tarayici_ExeAdi = ini.OkuString("Ayarlar", "Tarayici_ExeAdi");
+                    if (!ini.OkuString("Ayarlar", "TarayiciYolu").Equals(string.Empty))
+                        ProgramTanimlar.TarayiciYolu = ini.OkuString("Ayarlar", "TarayiciYolu");
                     if (!ini.OkuString("Ayarlar", "BeyannameSurucu").Equals(string.Empty))
                     {
                         ProgramTanimlar.BeyannameSurucu = ini.OkuString("Ayarlar", "BeyannameSurucu");

@@ -60,7 +60,7 @@ namespace Ralvaro.Classes
 		/// Evaluated once when the class loads; server detection is done by shell ordinal 437 and
 		/// the version switch below uses it to tell server from desktop.
 		/// </summary>
-		private static bool isWindowsServer = IsOS(OS_ANYSERVER);
+		private static bool isWindowsServer = Environment.OSVersion.Platform == PlatformID.Win32NT && IsOS(OS_ANYSERVER);
 
 		public static readonly string[] strBoyutlar = new string[] { "bytes", "KB", "MB", "GB", "TB" };
 
@@ -121,7 +121,8 @@ namespace Ralvaro.Classes
 		/// </summary>
 		public static OS IsletimSistemiVer()
 		{
-			Version versiyon = Environment.OSVersion.Version;
+			// Off Windows (Mono) the kernel version is reported, so it is taken as the newest listed.
+			Version versiyon = Environment.OSVersion.Platform == PlatformID.Win32NT ? Environment.OSVersion.Version : new Version(10, 0);
 			switch (versiyon.Major)
 			{
 				case 5:
