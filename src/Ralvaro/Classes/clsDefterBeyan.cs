@@ -950,6 +950,35 @@ namespace Ralvaro.Classes
         }
 
         /// <summary>
+        /// Searches the fixed-asset drafts (api/sabitkiymet/taslaksearch) with the taxpayer Token.
+        /// Gives the portal's reply JSON (DefterBeyan_Portal_SabitKiymet), or "" with no Token or
+        /// when the service fails.
+        /// </summary>
+        /// <param name="Sorgu">Search body, e.g. {'attributes':{} , 'pagingContext':{}}</param>
+        public string SabitKiymetTaslaklariGetir(string Sorgu)
+        {
+            if (Rest.IsNull() || Token.BosveyaNull())
+                return "";
+            // The caller writes the body with single quotes; it is sent as standard JSON.
+            var Veri = Sorgu.BosveyaNull() ? "{}" : JToken.Parse(Sorgu).ToString(Newtonsoft.Json.Formatting.None);
+            var Sonuc = Rest.Servise_Gonder($"{servisUrl}/rs/api/sabitkiymet/taslaksearch", Veri, clsRest.Method.Post, clsRest.Veri_Cikti_Tipi.Json, Token);
+            return Sonuc.BosveyaNull() ? "" : JsonCikti.FromJson(Sonuc)?.Deger ?? "";
+        }
+
+        /// <summary>
+        /// Turns one fixed-asset draft into an active asset (api/sabitkiymet/aktiftaslakcreate).
+        /// Gives the portal's reply JSON, or "" with no Token or when the service fails.
+        /// </summary>
+        public string SabitKiymetAktifEt(int? donemKodu, int adet, string amortismanYontemiKodu, string iktisadiKiymetKodu, decimal tutar, int? miktar, string sabitKiymetId)
+        {
+            if (Rest.IsNull() || Token.BosveyaNull())
+                return "";
+            var Veri = eMetods.toJSON(new { donemKodu, adet, amortismanYontemiKodu, iktisadiKiymetKodu, tutar, miktar, sabitKiymetId });
+            var Sonuc = Rest.Servise_Gonder($"{servisUrl}/rs/api/sabitkiymet/aktiftaslakcreate", Veri, clsRest.Method.Post, clsRest.Veri_Cikti_Tipi.Json, Token);
+            return Sonuc.BosveyaNull() ? "" : JsonCikti.FromJson(Sonuc)?.Deger ?? "";
+        }
+
+        /// <summary>
         /// Sistem Tanımlarını getirir.
         /// </summary>
         /// <returns></returns>

@@ -410,7 +410,7 @@ namespace Ralvaro.UserControls
                                     // it is never read while half set.
                                     Thread thr2 = new Thread(new ThreadStart(() =>
                                     {
-                                        Sonuc = cDefterBeyan.Kayit_Gonder(Islem, Data);
+                                        Sonuc = cDefterBeyan.Defter_Islem_Gonder(Data, Islem, clsDefterBeyan.Defter_Yontemi.create);
                                     }));
                                     thr2.Start();
                                     while (thr2.IsAlive)
@@ -520,11 +520,11 @@ namespace Ralvaro.UserControls
                                                             foreach (var demi in Sdegerler.Sonuc.Kayitlar)
                                                             {
                                                                 // Drafts are matched to lines by comparing the
-                                                                // portal's Aciklama text with sabitKiymetAdi. Only
+                                                                // portal's Ad text with sabitKiymetAdi. Only
                                                                 // the first line with an equal name is activated, so
                                                                 // two lines with the same asset name in one document
                                                                 // share a single activation.
-                                                                var sabitK = belge.kayitlar.FirstOrDefault(d => d.sabitKiymetAdi == demi.Aciklama);
+                                                                var sabitK = belge.kayitlar.FirstOrDefault(d => d.sabitKiymetAdi == demi.Ad);
                                                                 if (sabitK!=null)
                                                                 {
                                                                     string DemirBas_Aktivasyon_Sonucu = "";
@@ -819,7 +819,7 @@ namespace Ralvaro.UserControls
                                     string Sonuc = "";
                                     Thread thr2 = new Thread(new ThreadStart(() =>
                                     {
-                                        Sonuc = cDefterBeyan.Kayit_Gonder(Islem, Data);
+                                        Sonuc = cDefterBeyan.Defter_Islem_Gonder(Data, Islem, clsDefterBeyan.Defter_Yontemi.create);
                                     }));
                                     // Only the income send thread is a background thread, so only
                                     // this one cannot keep the process alive if the application
