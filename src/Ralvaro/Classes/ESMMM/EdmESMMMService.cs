@@ -551,7 +551,7 @@ namespace Ralvaro.Classes.ESMMM
                             // Newlines in the message are replaced with spaces so that each record
                             // stays on a single line.
                             Writer.WriteLine(
-                                $"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc.Replace('\n', ' ')}");
+                                $"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc?.Replace('\n', ' ')}");
                             Writer.Close();
                         }
                     });
