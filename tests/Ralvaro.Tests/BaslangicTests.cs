@@ -37,7 +37,8 @@ namespace Ralvaro.Tests
             DialogKapatici.Dispose();
             foreach (var dosya in new[] { GorevDosyasi, Dizin + "Db.Db", Dizin + "DalnoTra.log" })
                 File.Delete(dosya);
-            Directory.Delete(Dizin + "TEMP", true);
+            if (Directory.Exists(Dizin + "TEMP"))
+                Directory.Delete(Dizin + "TEMP", true);
         }
 
         private static Panel OrtaPanel(frmAnaEkran ekran) =>
@@ -68,6 +69,33 @@ namespace Ralvaro.Tests
 
             Assert.Equal(CagiranProgram.Disardan, ProgramTanimlar.CagiranProgram);
             Assert.Empty(OrtaPanel(ekran).Controls);
+        }
+        [Fact]
+        public void Tarayici_secimi_ayar_dosyasina_yazilir()
+        {
+            ProgramTanimlar.program_tanimlari = Path.GetTempFileName();
+            ProgramTanimlar.Tarayici = browserSecenekleri.Firefox;
+
+            Assert.Equal(browserSecenekleri.Firefox, new frmAnaEkran().TarayiciSec());
+            Assert.Equal("Firefox", new INIFile(ProgramTanimlar.program_tanimlari).OkuString("Ayarlar", "Tarayici"));
+        }
+
+        [Fact]
+        public void Yeni_firma_Db_ye_eklenir()
+        {
+            ProgramTanimlar.SQLiteDbDosyasi = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".Db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Db.Db"), ProgramTanimlar.SQLiteDbDosyasi);
+            var kayit = new frmKayit(KayitYontemleri.Yeni);
+            kayit.Controls.Find("firmaunvani", true)[0].Text = "O'NEIL LTD";
+            kayit.Controls.Find("vergino", true)[0].Text = "1234567890";
+
+            typeof(frmKayit).GetMethod("btnKaydet_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kayit, new object[] { null, EventArgs.Empty });
+
+            var sqlite = new clsSQLiteDb(ProgramTanimlar.SQLiteDbDosyasi);
+            sqlite.DbAc();
+            var tablo = sqlite.DataTableDondurwithDataAdapter("SELECT firmaunvani, vergino FROM GNL_FIRMATANIMLAR");
+            sqlite.DbKapat();
+            Assert.Equal("O'NEIL LTD", ((System.Data.DataRow)Assert.Single(tablo.Rows))["firmaunvani"]);
         }
     }
 }

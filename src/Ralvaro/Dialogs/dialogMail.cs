@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Net.Mail;
@@ -102,9 +103,14 @@ namespace Ralvaro.Dialogs
             {
                 if (!eMetods.IsNull(Db) && !eMetods.BosveyaNull(VergiTC))
                 {
-                    var No = VergiTC.Trim().Replace("'", "''");
-                    Tablo = Db.DataSourceDondurwithDataReader(
-                        $"SELECT * FROM tbl_Firmalar WITH(NOLOCK) WHERE tcvergino = '{No}' OR tckimliknr = '{No}'");
+                    using (var Baglanti = new SqlConnection(ProgramTanimlar.SQLConstr))
+                    using (var Komut = new SqlCommand("SELECT * FROM tbl_Firmalar WITH(NOLOCK) WHERE tcvergino = @No OR tckimliknr = @No", Baglanti))
+                    {
+                        Komut.Parameters.AddWithValue("@No", VergiTC.Trim());
+                        Baglanti.Open();
+                        Tablo = new DataTable();
+                        Tablo.Load(Komut.ExecuteReader());
+                    }
                 }
             }
             catch (Exception ex)
