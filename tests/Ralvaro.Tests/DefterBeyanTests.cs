@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
@@ -48,22 +47,6 @@ namespace Ralvaro.Tests
             return yol;
         }
 
-        /// <summary>
-        /// Builds a screen without its Designer part (InitializeComponent reads resources the
-        /// build does not embed yet) and gives it what the file reading uses: the ledger client
-        /// and, where asked, the grid.
-        /// </summary>
-        private static T Ekran<T>(bool gridIle = false) where T : System.Windows.Forms.UserControl
-        {
-            var ekran = (T)FormatterServices.GetUninitializedObject(typeof(T));
-            GC.SuppressFinalize(ekran);
-            var t = typeof(T);
-            (t.GetField("cDefterBeyan", Ozel) ?? t.GetField("<cDefterBeyan>k__BackingField", Ozel)).SetValue(ekran, new clsDefterBeyan(null));
-            if (gridIle)
-                t.GetField("grid_DefterBeyan", Ozel).SetValue(ekran, new System.Windows.Forms.DataGridView());
-            return ekran;
-        }
-
         private static object Oku(object nesne, string ad)
         {
             var t = nesne.GetType();
@@ -85,7 +68,7 @@ namespace Ralvaro.Tests
         private DataTable DefteriOku()
         {
             Hazirla("OCAK.XML", Defter, Encoding.GetEncoding(857));
-            var ekran = Ekran<uc_DefterBeyan>();
+            var ekran = new uc_DefterBeyan(null);
             ekran.Dosyadaki_Verileri_Al();
             return (DataTable)Oku(ekran, "Veriler");
         }
@@ -139,7 +122,7 @@ namespace Ralvaro.Tests
                 $"<beyanname kodVer=\"{kodVer}\"><genel><idari><donem><tip>aylik</tip><yil>2024</yil><ay>3</ay></donem></idari>" +
                 "<mukellef><vergiNo>1234567890</vergiNo><soyadi>YILMAZ</soyadi><adi>ALİ</adi><tcKimlikNo></tcKimlikNo></mukellef></genel></beyanname>",
                 new UTF8Encoding(false));
-            var ekran = Ekran<uc_DefterBeyanBeyanname>(gridIle: true);
+            var ekran = new uc_DefterBeyanBeyanname(null);
             ekran.Dosyadaki_Verileri_Al();
             var bilgi = (DefterBeyan_Beyannameler.Aktif_Beyanname_Bilgileri)Oku(ekran, "Beyanname_Bilgileri");
             Assert.Equal(beklenen, Oku(ekran, "BeyannameTipi"));
