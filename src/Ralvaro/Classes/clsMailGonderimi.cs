@@ -41,7 +41,6 @@ namespace Ralvaro.Classes
 
                 //Göndereceğimiz Mail adresi için gerekli host/port işlemlerini yapıyoruz.
                 MailGonder.Host = GonderimParaMetreleri.MailHostAdresi;
-                MailGonder.UseDefaultCredentials = true;
 
                 if (eMetods.In(GonderimParaMetreleri.MailHostAdresi, new string[] { "gmail.com", "yandex.com", "live.com" }))
                 {
