@@ -109,6 +109,8 @@ namespace Ralvaro
                         ProgramTanimlar.Tarayici_ExeAdi = ini.OkuString("Ayarlar", "Tarayici_ExeAdi");
                     if (!ini.OkuString("Ayarlar", "TarayiciYolu").Equals(string.Empty))
                         ProgramTanimlar.TarayiciYolu = ini.OkuString("Ayarlar", "TarayiciYolu");
+                    if (!ini.OkuString("Ayarlar", "SQLConstr").Equals(string.Empty))
+                        ProgramTanimlar.SQLConstr = ini.OkuString("Ayarlar", "SQLConstr");
                     if (!ini.OkuString("Ayarlar", "BeyannameSurucu").Equals(string.Empty))
                     {
                         ProgramTanimlar.BeyannameSurucu = ini.OkuString("Ayarlar", "BeyannameSurucu");

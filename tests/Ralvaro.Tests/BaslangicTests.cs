@@ -17,11 +17,13 @@ namespace Ralvaro.Tests
         // The program's folder is the running exe's: under the test runner, the runner's folder.
         private readonly string Dizin = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
         private readonly string GorevDosyasi;
+        private readonly string AyarDosyasi;
         private readonly Timer DialogKapatici = new Timer { Interval = 200 };
 
         public BaslangicTests()
         {
             GorevDosyasi = Dizin + "DalnoTra." + Environment.GetCommandLineArgs()[1];
+            AyarDosyasi = Dizin + "DalnoTraAyarlar." + Environment.GetCommandLineArgs()[1];
             // Modal messages of the start are answered as a user would.
             DialogKapatici.Tick += (s, e) =>
             {
@@ -35,7 +37,7 @@ namespace Ralvaro.Tests
         public void Dispose()
         {
             DialogKapatici.Dispose();
-            foreach (var dosya in new[] { GorevDosyasi, Dizin + "Db.Db", Dizin + "DalnoTra.log" })
+            foreach (var dosya in new[] { GorevDosyasi, AyarDosyasi, Dizin + "Db.Db", Dizin + "DalnoTra.log" })
                 File.Delete(dosya);
             if (Directory.Exists(Dizin + "TEMP"))
                 Directory.Delete(Dizin + "TEMP", true);
@@ -50,6 +52,7 @@ namespace Ralvaro.Tests
             // Chrome's installer registers its path; the start checks it before the dispatch.
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe", "", "/usr/bin/chromium");
             File.WriteAllLines(GorevDosyasi, new[] { "[TicaretSicileGir]", "BaslikAdi=TicaretSicileGir", "Program=0", "FirmaUnvani=ABC LTD" });
+            File.WriteAllLines(AyarDosyasi, new[] { "[Ayarlar]", "SQLConstr=Integrated Security=SSPI; Data Source=.;Connect Timeout=180" });
 
             var ekran = new frmAnaEkran();
             ekran.BaslangicAyarlari();
@@ -57,6 +60,8 @@ namespace Ralvaro.Tests
             Assert.Equal(eGorev.TicaretSicileGir, ProgramTanimlar.Islem);
             Assert.Equal(CagiranProgram.RalvaroDOS, ProgramTanimlar.CagiranProgram);
             Assert.IsType<frmTicaretSicil>(Assert.Single(OrtaPanel(ekran).Controls));
+            // SQL-mode screens connect with the settings file's connection string.
+            Assert.Equal("Integrated Security=SSPI; Data Source=.;Connect Timeout=180", ProgramTanimlar.SQLConstr);
         }
 
         [Fact]
