@@ -214,7 +214,7 @@ namespace Ralvaro.Tests
         private string[] LISTEMK() => File.ReadAllLines(Path.Combine(Dizin, "LISTEMK.TXT"));
 
         [Fact]
-        public void EDM_kontrol_durumu_LISTEMK_satirina_yazar()
+        public void EDM_kontrol_oturum_acip_durumu_LISTEMK_satirina_yazar()
         {
             Liste("r1.xml;7;1111111111;a@example.com;G-1");
             List<string> diyaloglar = null;
@@ -224,17 +224,20 @@ namespace Ralvaro.Tests
                 typeof(EdmESMMMService).GetField("Service", Ozel).SetValue(s, new Ralvaro.edmESMMMService.ESmmEDMPortClient(new BasicHttpBinding(), adres));
                 s.MakbuzKontrolEt();
             }),
+                "<LoginResponse xmlns=\"http://tempuri.org/\"><SESSION_ID>S-1</SESSION_ID></LoginResponse>",
                 "<GetSMMStatusResponse xmlns=\"http://tempuri.org/\"><SMM_STATUS><STATUS>PACKAGE - PROCESSING</STATUS></SMM_STATUS></GetSMMStatusResponse>",
                 "<LogoutResponse xmlns=\"http://tempuri.org/\"/>");
 
             Assert.Empty(diyaloglar);
-            Assert.Contains("G-1", istekler[0]);
-            Assert.Contains("LogoutRequest", istekler[1]);
+            Assert.Contains("LoginRequest", istekler[0]);
+            Assert.Contains("G-1", istekler[1]);
+            Assert.Contains(">S-1<", istekler[1]);
+            Assert.Contains("LogoutRequest", istekler[2]);
             Assert.Equal(new[] { "r1.xml;7;G-1;11;" }, LISTEMK());
         }
 
         [Fact]
-        public void DTP_kontrol_guid_ile_sorar_LISTEMK_satirina_yazar()
+        public void DTP_kontrol_bilet_alip_guid_ile_sorar_LISTEMK_satirina_yazar()
         {
             Liste("r1.xml;7;1111111111;a@example.com;G-1");
             List<string> diyaloglar = null;
@@ -242,15 +245,19 @@ namespace Ralvaro.Tests
             {
                 var s = new dtpESMMMService();
                 typeof(dtpESMMMService).GetField("eSMMMService", Ozel).SetValue(s, new Ralvaro.dtpESMMServiceClient.IntegrationServiceSoapClient(new BasicHttpBinding(), adres));
+                typeof(dtpESMMMService).GetField("eFaturaService", Ozel).SetValue(s, new Ralvaro.pelteRelClient.IntegrationServiceSoapClient(new BasicHttpBinding(), adres));
                 s.MakbuzKontrolEt();
             }),
+                "<GetFormsAuthenticationTokenResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTokenResult>T-1</GetFormsAuthenticationTokenResult></GetFormsAuthenticationTokenResponse>",
+                "<GetFormsAuthenticationTicketResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTicketResult>T-2</GetFormsAuthenticationTicketResult></GetFormsAuthenticationTicketResponse>",
                 "<CheckESeVoucherStateResponse xmlns=\"http://tempuri.org/\"><CheckESeVoucherStateResult><ServiceResult>Success</ServiceResult>" +
                 "<StatusCode>0</StatusCode><ErrorCode>0</ErrorCode><HasCancelSeVoucher>false</HasCancelSeVoucher><CancelStatusCode>0</CancelStatusCode>" +
                 "</CheckESeVoucherStateResult></CheckESeVoucherStateResponse>");
 
             Assert.Empty(diyaloglar);
-            Assert.Contains(">G-1<", istekler[0]);
-            Assert.Contains(">UUID<", istekler[0]);
+            Assert.Contains(">T-1<", istekler[2]);
+            Assert.Contains(">G-1<", istekler[2]);
+            Assert.Contains(">UUID<", istekler[2]);
             Assert.Equal(new[] { "r1.xml;7;G-1;0;" }, LISTEMK());
         }
     }

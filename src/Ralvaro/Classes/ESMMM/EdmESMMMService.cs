@@ -512,6 +512,8 @@ namespace Ralvaro.Classes.ESMMM
 
                 if (Gonderilecek_Kayitlar.Count > 0)
                 {
+                    // GetSMMStatus and GetSMM need a session, and this run has not logged in yet.
+                    Login();
                     foreach (var Kayit in Gonderilecek_Kayitlar)
                     {
                         try

@@ -327,6 +327,8 @@ namespace Ralvaro.Classes.ESMMM
                 ESMMM_Liste_Iceriklerini_Oku();
                 if (Gonderilecek_Kayitlar.Count > 0)
                 {
+                    // The state and PDF calls need the e-SMM ticket, and this run has none yet.
+                    Login();
 
                     foreach (eSMMMKayit Kayit in Gonderilecek_Kayitlar)
                     {
