@@ -5,6 +5,7 @@ Not the real services: a small working replacement written from the program's ow
 One server on 127.0.0.1:443 (HTTPS, certificate made by start.sh) and 127.0.0.1:80 (HTTP); the
 request's host name chooses the service:
 - Defter Beyan REST API (api., apitest., backend-p.defterbeyan.gov.tr, under /rs/);
+- e-SMM SOAP services: EDM (portal2.edmbilisim.com.tr), DTP (*.digitalplanet.com.tr, *.eveelektronik.com.tr);
 - update and driver download servers (download.example, downloads.example): files under files/<host>/.
 State is kept in memory; the code lists come from kodlar.json beside this file.
 Standard library only. Start it through start.sh (as root).
@@ -52,6 +53,336 @@ HOSTS = {
     "download.example": dosya_sun,
     "downloads.example": dosya_sun,
 }
+
+
+# ---------------------------------------------------------------- e-SMM SOAP services (EDM, DTP)
+# SOAP 1.1 as the program's WCF contract types write and read it, all in http://tempuri.org/:
+# EDM (ESmmEDM.svc) through the XmlSerializer, answering errors as SOAP Faults; DTP
+# (IntegrationService.asmx, an e-SMM host and an e-invoice host for tickets and credits) through the
+# DataContract serializer, answering errors in the result's own fields. State lives in memory.
+import base64
+import uuid
+import xml.etree.ElementTree as ET
+from xml.sax.saxutils import escape, quoteattr
+
+NS = {"s": "http://schemas.xmlsoap.org/soap/envelope/", "t": "http://tempuri.org/",
+      "u": "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2",
+      "cac": "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2",
+      "cbc": "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2"}
+ILK_KONTOR = 1000  # credits of a user the service has not seen yet
+esmm_kilit = threading.Lock()
+EDM = {"oturum": {}, "kontor": {}, "makbuz": {}}  # session -> user; user -> credits; UUID -> receipt
+DTP = {"bilet": {}, "kontor": {}, "makbuz": {}}  # ticket -> (kind, env, code); (env, code) -> credits;
+#                                                  env -> UUID -> receipt (env: live or test hosts)
+
+
+class EsmmHatasi(Exception):
+    def __init__(self, mesaj, kod=1):
+        super().__init__(mesaj)
+        self.kod = kod
+
+
+def alan(el, yol):
+    return el.findtext(yol, namespaces=NS) or ""
+
+
+def oge(ad, deger):
+    return "<%s>%s</%s>" % (ad, escape(str(deger)), ad)
+
+
+def yanit(ad, icerik):
+    return '<%sResponse xmlns="%s">%s</%sResponse>' % (ad, NS["t"], icerik, ad)
+
+
+def soap_cevap(govde, status=200):
+    # Connection: close, since Mono's WCF client (Expect: 100-continue) at times waits forever
+    # for an answer that comes on a kept-alive connection.
+    return cevap(status, '<?xml version="1.0" encoding="utf-8"?><s:Envelope xmlns:s="%s"><s:Body>%s</s:Body>'
+                 '</s:Envelope>' % (NS["s"], govde), "text/xml; charset=utf-8", {"Connection": "close"})
+
+
+def soap_hata(mesaj):
+    return soap_cevap('<s:Fault><faultcode>s:Client</faultcode><faultstring xml:lang="tr-TR">%s</faultstring>'
+                      '</s:Fault>' % escape(mesaj), 500)
+
+
+def base64_coz(metin, ad):
+    try:
+        return base64.b64decode(metin, validate=True)
+    except ValueError:
+        raise EsmmHatasi(ad + " base64 değil")
+
+
+def makbuz_oku(veri, gonderen, alici=None):
+    """Checks the receipt XML (UBL) that the program prepared; returns the fields the service keeps."""
+    try:
+        kok = ET.fromstring(veri)
+    except ET.ParseError as hata:
+        raise EsmmHatasi("Makbuz XML okunamadı: %s" % hata)
+    if kok.tag != "{%s}Invoice" % NS["u"]:
+        raise EsmmHatasi("Makbuz UBL Invoice değil: " + kok.tag)
+    taraf = "cac:Accounting%sParty/cac:Party/cac:Party%s"
+    m = {ad: alan(kok, yol).strip() for ad, yol in (
+        ("uuid", "cbc:UUID"), ("no", "cbc:ID"), ("tarih", "cbc:IssueDate"),
+        ("gonderen", taraf % ("Supplier", "Identification/cbc:ID")),
+        ("gonderen_ad", taraf % ("Supplier", "Name/cbc:Name")),
+        ("alici", taraf % ("Customer", "Identification/cbc:ID")),
+        ("alici_ad", taraf % ("Customer", "Name/cbc:Name")),
+        ("tutar", "cac:LegalMonetaryTotal/cbc:PayableAmount"))}
+    try:
+        m["uuid"] = str(uuid.UUID(m["uuid"])).upper()
+        float(m["tutar"])
+    except ValueError:
+        raise EsmmHatasi("Makbuzun UUID'i (%s) ya da tutarı (%s) geçersiz" % (m["uuid"], m["tutar"]))
+    m["para"] = kok.find("cac:LegalMonetaryTotal/cbc:PayableAmount", NS).get("currencyID", "")
+    if not m["no"]:
+        raise EsmmHatasi("Makbuz numarası (cbc:ID) yok")
+    if not gonderen or m["gonderen"] != gonderen:
+        raise EsmmHatasi("Makbuzu düzenleyenin numarası (%s) gönderenle (%s) uyuşmuyor"
+                         % (m["gonderen"], gonderen))
+    if not m["alici"] or (alici is not None and m["alici"] != alici):
+        raise EsmmHatasi("Makbuzdaki alıcı numarası (%s) alıcıyla (%s) uyuşmuyor" % (m["alici"], alici))
+    m["xml"] = veri
+    return m
+
+
+def makbuz_sakla(makbuzlar, kontorler, kontor_sahibi, m):
+    for eski in makbuzlar.values():
+        if eski["uuid"] == m["uuid"] or (eski["gonderen"], eski["no"]) == (m["gonderen"], m["no"]):
+            raise EsmmHatasi("Daha önce gönderdiğiniz bir makbuz: %s (%s)" % (m["no"], m["uuid"]), 3)
+    if kontorler.setdefault(kontor_sahibi, ILK_KONTOR) <= 0:
+        raise EsmmHatasi("Kontörünüz yetersiz", 4)
+    kontorler[kontor_sahibi] -= 1
+    makbuzlar[m["uuid"]] = m
+
+
+def makbuz_pdf(m):
+    """A one-page PDF (Helvetica, WinAnsi) naming the receipt's number, parties and amount."""
+    satirlar = ["Makbuz No: " + m["no"], "Tarih: " + m["tarih"], "ETTN: " + m["uuid"],
+                "Duzenleyen: %s (%s)" % (m["gonderen_ad"], m["gonderen"]),
+                "Alici: %s (%s)" % (m["alici_ad"], m["alici"]), "Tutar: %s %s" % (m["tutar"], m["para"])]
+    metin = lambda s: (s.translate(str.maketrans("ıİşŞğĞ", "iIsSgG")).encode("cp1252", "replace")
+                       .replace(b"\\", b"\\\\").replace(b"(", b"\\(").replace(b")", b"\\)"))
+    akis = b"BT /F1 16 Tf 72 770 Td (Serbest Meslek Makbuzu) Tj /F1 11 Tf 18 TL T*%s ET" % b"".join(
+        b" (%s) '" % metin(s) for s in satirlar)
+    nesneler = [b"<< /Type /Catalog /Pages 2 0 R >>", b"<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                b"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R"
+                b" /Resources << /Font << /F1 5 0 R >> >> >>",
+                b"<< /Length %d >>\nstream\n%s\nendstream" % (len(akis), akis),
+                b"<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"]
+    pdf, yerler = b"%PDF-1.4\n", []
+    for no, nesne in enumerate(nesneler, 1):
+        yerler.append(len(pdf))
+        pdf += b"%d 0 obj\n%s\nendobj\n" % (no, nesne)
+    return pdf + b"xref\n0 %d\n0000000000 65535 f \n%strailer\n<< /Size %d /Root 1 0 R >>\n" \
+        b"startxref\n%d\n%%%%EOF\n" % (len(yerler) + 1, b"".join(b"%010d 00000 n \n" % y for y in yerler),
+                                         len(yerler) + 1, len(pdf))
+
+
+def edm_kullanici(el):
+    kullanici = EDM["oturum"].get(alan(el, "t:REQUEST_HEADER/t:SESSION_ID"))
+    if not kullanici:
+        raise EsmmHatasi("Oturum geçersiz ya da kapanmış (SESSION_ID)")
+    return kullanici
+
+
+def edm_makbuz(el, anahtar):
+    kullanici, m = edm_kullanici(el), EDM["makbuz"].get(anahtar.upper())
+    if not m or m["kullanici"] != kullanici:
+        raise EsmmHatasi("Makbuz bulunamadı: " + anahtar)
+    return m
+
+
+def edm_login(el, host):
+    if not alan(el, "t:USER_NAME") or not alan(el, "t:PASSWORD"):
+        raise EsmmHatasi("Kullanıcı adı ya da şifre boş")
+    oturum = uuid.uuid4().hex
+    EDM["oturum"][oturum] = alan(el, "t:USER_NAME")
+    return yanit("Login", oge("SESSION_ID", oturum))
+
+
+def edm_logout(el, host):
+    edm_kullanici(el)
+    del EDM["oturum"][alan(el, "t:REQUEST_HEADER/t:SESSION_ID")]
+    return yanit("Logout", "")
+
+
+def edm_kontor(el, host):
+    return yanit("CheckCounter", oge("COUNTER_LEFT", EDM["kontor"].setdefault(edm_kullanici(el), ILK_KONTOR)))
+
+
+def edm_gonder(el, host):
+    kullanici = edm_kullanici(el)
+    gonderen, alici = (el.find(yol, NS) for yol in ("t:SENDER", "t:RECEIVER"))
+    if gonderen is None or alici is None or el.get("SMM_CONTENT_TYPE") != "XML":
+        raise EsmmHatasi('SENDER, RECEIVER ve SMM_CONTENT_TYPE="XML" gerekli')
+    vkn = (gonderen.get("vkn"), alici.get("vkn"))
+    makbuzlar = []
+    for smm in el.findall("t:SMM", NS):
+        if (alan(smm, "t:HEADER/t:SENDER"), alan(smm, "t:HEADER/t:RECEIVER")) != vkn:
+            raise EsmmHatasi("SMM HEADER'daki SENDER/RECEIVER istekteki vkn'lerle uyuşmuyor")
+        m = makbuz_oku(base64_coz(alan(smm, "t:CONTENT"), "SMM CONTENT"), *vkn)
+        makbuzlar.append(dict(m, kullanici=kullanici, durum="SEND - SUCCEED",
+                              baslik=ET.tostring(smm.find("t:HEADER", NS), "unicode")))
+    if not makbuzlar:
+        raise EsmmHatasi("Gönderilecek SMM yok")
+    for m in makbuzlar:
+        makbuz_sakla(EDM["makbuz"], EDM["kontor"], kullanici, m)
+    return yanit("SendSMM", "".join("<SMM UUID=%s/>" % quoteattr(m["uuid"]) for m in makbuzlar))
+
+
+def edm_durum(el, host):
+    smm = el.find("t:SMM", NS)
+    m = edm_makbuz(el, smm.get("UUID", "") if smm is not None else "")
+    return yanit("GetSMMStatus", "<SMM_STATUS>%s</SMM_STATUS>" % oge("STATUS", m["durum"]))
+
+
+def edm_makbuz_al(el, host):
+    m = edm_makbuz(el, alan(el, "t:SMM_SEARCH_KEY/t:UUID"))
+    if el.get("SMM_CONTENT_TYPE") != "PDF":
+        raise EsmmHatasi("Yalnız PDF verilir (SMM_CONTENT_TYPE=%s)" % el.get("SMM_CONTENT_TYPE"))
+    return yanit("GetSMM", '<SMM UUID=%s>%s<CONTENT xmlns:xm="http://www.w3.org/2005/05/xmlmime" '
+                 'xm:contentType="application/pdf">%s</CONTENT></SMM>'
+                 % (quoteattr(m["uuid"]), m["baslik"], base64.b64encode(makbuz_pdf(m)).decode()))
+
+
+def dtp_ortam(host):
+    return "test" if host.endswith(".eveelektronik.com.tr") else "canli"
+
+
+def dtp_giris(islem, tur):
+    def giris(el, host):
+        if not all(alan(el, "t:" + ad) for ad in ("CorporateCode", "LoginName", "Password")):
+            raise EsmmHatasi("Kurum kodu, kullanıcı adı ya da şifre boş")
+        bilet = uuid.uuid4().hex.upper()
+        DTP["bilet"][bilet] = (tur, dtp_ortam(host), alan(el, "t:CorporateCode"))
+        return yanit(islem, oge(islem + "Result", bilet))
+    return giris
+
+
+def dtp_kurum(el, tur, host, kurum_kodu=True):
+    bilet = DTP["bilet"].get(alan(el, "t:Ticket"))
+    if not bilet or bilet[:2] != (tur, dtp_ortam(host)):
+        raise EsmmHatasi("Bilet (Ticket) geçersiz", 2)
+    if kurum_kodu and alan(el, "t:CorporateCode") != bilet[2]:
+        raise EsmmHatasi("Bilet %s kurumunun değil" % alan(el, "t:CorporateCode"), 2)
+    return bilet[2]
+
+
+def dtp_makbuz(el, host):
+    kurum = dtp_kurum(el, "esmm", host, False)
+    if alan(el, "t:ValueType") != "UUID":
+        raise EsmmHatasi("ValueType yalnız UUID olabilir")
+    m = DTP["makbuz"].get(dtp_ortam(host), {}).get(alan(el, "t:Value").upper())
+    if not m or m["gonderen"] != kurum:
+        raise EsmmHatasi("Makbuz bulunamadı: " + alan(el, "t:Value"), 5)
+    return m
+
+
+def dtp_bilgi(m, pdf=b""):
+    """SeVoucherInfoResult members, in DataContract order."""
+    return "".join(oge(ad, deger) for ad, deger in (
+        ("ServiceResult", "Success"), ("UUID", m["uuid"]), ("SeVoucherId", m["no"]),
+        ("ReturnValue", base64.b64encode(pdf).decode()), ("StatusDescription", m["durum"]), ("StatusCode", 1),
+        ("ErrorCode", 0), ("Sendertaxid", m["gonderen"]), ("Receivertaxid", m["alici"]),
+        ("ReceiverPartyName", m["alici_ad"]), ("Issuedate", m["tarih"]), ("DocumentCurrency", m["para"]),
+        ("CollectedAmount", m["tutar"]), ("TotalAmount", m["tutar"])) if deger != "")
+
+
+def dtp_gonder(el, host):
+    kurum = dtp_kurum(el, "esmm", host)
+    if (alan(el, "t:FileType"), alan(el, "t:MapCode")) != ("Xml", "UBL2SMM"):
+        raise EsmmHatasi("FileType Xml, MapCode UBL2SMM olmalı")
+    m = dict(makbuz_oku(base64_coz(alan(el, "t:SeVoucherRawData"), "SeVoucherRawData"), kurum),
+             eposta=alan(el, "t:ReceiverEmailAdress"), durum="Onaylandı")
+    makbuzlar = DTP["makbuz"].setdefault(dtp_ortam(host), {})
+    makbuz_sakla(makbuzlar, DTP["kontor"], (dtp_ortam(host), kurum), m)
+    return yanit("SendSeVoucherData", "<SendSeVoucherDataResult>%s<SeVouchers><SeVoucherInfoResult>%s"
+                 "</SeVoucherInfoResult></SeVouchers></SendSeVoucherDataResult>" % (
+                     oge("ServiceResult", "Success") + oge("ErrorCode", 0) + oge("SeVouchersCount", 1)
+                     + oge("RecordId", len(makbuzlar)), dtp_bilgi(m)))
+
+
+def dtp_durum(el, host):
+    m = dtp_makbuz(el, host)
+    return yanit("CheckESeVoucherState", "<CheckESeVoucherStateResult>%s</CheckESeVoucherStateResult>" % "".join(
+        oge(ad, deger) for ad, deger in (
+            ("ServiceResult", "Success"), ("UUID", m["uuid"]), ("SeVoucherId", m["no"]),
+            ("StatusDescription", m["durum"]), ("StatusCode", 1), ("ErrorCode", 0),
+            ("HasCancelSeVoucher", "false"), ("CancelStatusCode", 0))))
+
+
+def dtp_makbuz_al(el, host):
+    m = dtp_makbuz(el, host)
+    if alan(el, "t:FileType") != "PDF":
+        raise EsmmHatasi("Yalnız PDF verilir (FileType=%s)" % alan(el, "t:FileType"))
+    return yanit("GetSeVoucher", "<GetSeVoucherResult>%s</GetSeVoucherResult>" % dtp_bilgi(m, makbuz_pdf(m)))
+
+
+def dtp_kontor(el, host):
+    kalan = DTP["kontor"].setdefault((dtp_ortam(host), dtp_kurum(el, "efat", host)), ILK_KONTOR)
+    return yanit("PartnerAndCorporateContourInfo", "<PartnerAndCorporateContourInfoResult>%s<ContourInfos>"
+                 "<ContourInfo>%s</ContourInfo></ContourInfos></PartnerAndCorporateContourInfoResult>"
+                 % (oge("ServiceResult", "Success"), oge("NetAmount", kalan)))
+
+
+# The members a DTP error answer carries after ServiceResult and ServiceResultDescription, in
+# DataContract order ({} is the error code).
+DTP_HATA = {
+    "SendSeVoucherData": "<ErrorCode>{}</ErrorCode><SeVouchersCount>0</SeVouchersCount><RecordId>0</RecordId>",
+    "CheckESeVoucherState": "<StatusCode>0</StatusCode><ErrorCode>{}</ErrorCode>"
+                            "<HasCancelSeVoucher>false</HasCancelSeVoucher><CancelStatusCode>0</CancelStatusCode>",
+    "GetSeVoucher": "<StatusCode>0</StatusCode><ErrorCode>{}</ErrorCode>"
+                    "<CollectedAmount>0</CollectedAmount><TotalAmount>0</TotalAmount>",
+    "PartnerAndCorporateContourInfo": "",
+}
+
+
+def soap_servis(yol, islemler):
+    """A SOAP endpoint: the SOAPAction chooses the operation, whose element the body must hold."""
+    def servis(istek):
+        if istek.path.lower() != yol.lower():
+            return cevap(404, "not found", "text/plain")
+        eylem = (istek.headers.get("SOAPAction") or "").strip('"')
+        ad = eylem.rsplit("/", 1)[-1]
+        if istek.method != "POST" or eylem not in islemler or \
+                "text/xml" not in istek.headers.get("Content-Type", ""):
+            return soap_hata("Bilinmeyen SOAP 1.1 işlemi: %s %s" % (istek.method, eylem))
+        try:
+            govde = ET.fromstring(istek.body).find("s:Body", NS)
+        except ET.ParseError as hata:
+            return soap_hata("SOAP zarfı okunamadı: %s" % hata)
+        if govde is None or len(govde) != 1 or govde[0].tag != "{%s}%s" % (NS["t"], ad):
+            return soap_hata("SOAP gövdesi %s değil" % ad)
+        try:
+            with esmm_kilit:
+                return soap_cevap(islemler[eylem](govde[0], istek.host))
+        except EsmmHatasi as hata:
+            if ad not in DTP_HATA:
+                return soap_hata(str(hata))
+            return soap_cevap(yanit(ad, "<{0}Result>{1}{2}{3}</{0}Result>".format(
+                ad, oge("ServiceResult", "Error"), oge("ServiceResultDescription", hata),
+                DTP_HATA[ad].format(hata.kod))))
+    return servis
+
+
+edm_servis = soap_servis("/EFaturaEDM/ESmmEDM.svc", {
+    "LoginRequest": edm_login, "LogoutRequest": edm_logout, "CheckCounterRequest": edm_kontor,
+    "SendSMMRequest": edm_gonder, "GetSMMStatusRequest": edm_durum, "GetSMMRequest": edm_makbuz_al})
+dtp_esmm_servis = soap_servis("/IntegrationService.asmx", {"http://tempuri.org/" + ad: f for ad, f in (
+    ("GetFormsAuthenticationToken", dtp_giris("GetFormsAuthenticationToken", "esmm")),
+    ("SendSeVoucherData", dtp_gonder), ("CheckESeVoucherState", dtp_durum), ("GetSeVoucher", dtp_makbuz_al))})
+dtp_efatura_servis = soap_servis("/IntegrationService.asmx", {"http://tempuri.org/" + ad: f for ad, f in (
+    ("GetFormsAuthenticationTicket", dtp_giris("GetFormsAuthenticationTicket", "efat")),
+    ("PartnerAndCorporateContourInfo", dtp_kontor))})
+
+HOSTS.update({
+    "portal2.edmbilisim.com.tr": edm_servis,
+    "netsevoucherintegrationservicewithoutmtom.digitalplanet.com.tr": dtp_esmm_servis,
+    "integrationservicewithoutmtom.digitalplanet.com.tr": dtp_efatura_servis,
+    "netsevoucherintegrationservicewithoutmtomtest.eveelektronik.com.tr": dtp_esmm_servis,
+    "integrationservicewithoutmtomtest.eveelektronik.com.tr": dtp_efatura_servis,
+})
 
 
 class Isleyici(BaseHTTPRequestHandler):
