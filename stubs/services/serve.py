@@ -21,8 +21,10 @@ import threading
 import time
 import uuid
 import zlib
+import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit
+from xml.sax.saxutils import escape, quoteattr
 
 KLASOR = os.path.dirname(os.path.abspath(__file__))
 
@@ -253,11 +255,6 @@ HOSTS = {
 # EDM (ESmmEDM.svc) through the XmlSerializer, answering errors as SOAP Faults; DTP
 # (IntegrationService.asmx, an e-SMM host and an e-invoice host for tickets and credits) through the
 # DataContract serializer, answering errors in the result's own fields. State lives in memory.
-import base64
-import uuid
-import xml.etree.ElementTree as ET
-from xml.sax.saxutils import escape, quoteattr
-
 NS = {"s": "http://schemas.xmlsoap.org/soap/envelope/", "t": "http://tempuri.org/",
       "u": "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2",
       "cac": "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2",

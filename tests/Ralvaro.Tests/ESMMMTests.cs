@@ -237,7 +237,7 @@ namespace Ralvaro.Tests
         }
 
         [Fact]
-        public void DTP_kontrol_bilet_alip_guid_ile_sorar_LISTEMK_satirina_yazar()
+        public void DTP_kontrol_bilet_alip_guid_ile_sorar_onayliyi_PDF_ile_LISTEMK_satirina_yazar()
         {
             Liste("r1.xml;7;1111111111;a@example.com;G-1");
             List<string> diyaloglar = null;
@@ -250,15 +250,20 @@ namespace Ralvaro.Tests
             }),
                 "<GetFormsAuthenticationTokenResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTokenResult>T-1</GetFormsAuthenticationTokenResult></GetFormsAuthenticationTokenResponse>",
                 "<GetFormsAuthenticationTicketResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTicketResult>T-2</GetFormsAuthenticationTicketResult></GetFormsAuthenticationTicketResponse>",
-                "<CheckESeVoucherStateResponse xmlns=\"http://tempuri.org/\"><CheckESeVoucherStateResult><ServiceResult>Success</ServiceResult>" +
-                "<StatusCode>0</StatusCode><ErrorCode>0</ErrorCode><HasCancelSeVoucher>false</HasCancelSeVoucher><CancelStatusCode>0</CancelStatusCode>" +
-                "</CheckESeVoucherStateResult></CheckESeVoucherStateResponse>");
+                "<CheckESeVoucherStateResponse xmlns=\"http://tempuri.org/\"><CheckESeVoucherStateResult><ServiceResult>Success</ServiceResult><SeVoucherId>SMM-1</SeVoucherId>" +
+                "<StatusCode>1</StatusCode><ErrorCode>0</ErrorCode><HasCancelSeVoucher>false</HasCancelSeVoucher><CancelStatusCode>0</CancelStatusCode>" +
+                "</CheckESeVoucherStateResult></CheckESeVoucherStateResponse>",
+                "<GetSeVoucherResponse xmlns=\"http://tempuri.org/\"><GetSeVoucherResult><ServiceResult>Success</ServiceResult><ReturnValue>JVBERg==</ReturnValue>" +
+                "<StatusCode>1</StatusCode><ErrorCode>0</ErrorCode><CollectedAmount>0</CollectedAmount><TotalAmount>0</TotalAmount></GetSeVoucherResult></GetSeVoucherResponse>");
 
             Assert.Empty(diyaloglar);
             Assert.Contains(">T-1<", istekler[2]);
             Assert.Contains(">G-1<", istekler[2]);
             Assert.Contains(">UUID<", istekler[2]);
-            Assert.Equal(new[] { "r1.xml;7;G-1;0;" }, LISTEMK());
+            Assert.Contains(">PDF<", istekler[3]);
+            Assert.Equal("%PDF", File.ReadAllText(Path.Combine(Dizin, "r1.PDF")));
+            // An accepted receipt, one with a voucher id, is written as approved.
+            Assert.Equal(new[] { "r1.xml;7;G-1;99;" }, LISTEMK());
         }
     }
 }

@@ -111,6 +111,7 @@ namespace Ralvaro.Classes.ESMMM
                 if (result?.ServiceResult == Result.Error || result?.ErrorCode != 0) { throw new Exception("Bir Hata ile karşılaşıldı...\n" + result?.ServiceResultDescription); }
                 if (!string.IsNullOrEmpty(result.SeVoucherId))
                 {
+                    Kayit.GonderimSonucu = ESMMMGonderimSonuclari._eMakbuz_Durumu_Onaylanmis__;
                     ESMMM_Makbuz_Indir(Path.Combine(Path.GetDirectoryName(Kayit.Gonderilecek_Dosya), Path.GetFileNameWithoutExtension(Kayit.Gonderilecek_Dosya) + ".PDF"), Kayit.KayitGuid);
                 }
             }
