@@ -200,6 +200,8 @@ namespace Ralvaro.Tests
                         using (var sr = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) istekler.Add(sr.ReadToEnd());
                         var b = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + govde + "</s:Body></s:Envelope>");
                         ctx.Response.ContentType = "text/xml; charset=utf-8";
+                        // Mono's WCF client at times waits forever for an answer on a kept-alive connection.
+                        ctx.Response.KeepAlive = false;
                         ctx.Response.OutputStream.Write(b, 0, b.Length);
                         ctx.Response.Close();
                     }
