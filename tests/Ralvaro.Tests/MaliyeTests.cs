@@ -45,7 +45,7 @@ namespace Ralvaro.Tests
         /// Runs the action on an STA thread; every form that opens meanwhile is handed to
         /// formaYap (closed by default), so modal dialogs do not block the test.
         /// </summary>
-        private static void EkrandaCalistir(Action is_, Action<Form> formaYap = null)
+        internal static void EkrandaCalistir(Action is_, Action<Form> formaYap = null)
         {
             Exception hata = null;
             var th = new Thread(() =>

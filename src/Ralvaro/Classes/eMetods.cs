@@ -234,7 +234,7 @@ namespace Ralvaro.Classes
             typeof(DataGridView).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Grid, true, null);
 
         public static IEnumerable<DataGridViewRow> IsaretliKayitlariGetir(this DataGridView Grid) =>
-            Grid.Rows.Cast<DataGridViewRow>().Where(s => !s.IsNewRow && Convert.ToBoolean(s.Cells["isaret"].Value ?? false)).ToList();
+            Grid.Rows.Cast<DataGridViewRow>().Where(s => !s.IsNewRow && s.Cells["isaret"].Value is true).ToList();
 
         /// <summary>
         /// Herhangi bir hücresinde aranan yazı geçen satırların işaret kolonunu işaretler, diğerlerinin işaretini kaldırır.

@@ -540,6 +540,7 @@ namespace Ralvaro.UserControls
 
             // EkFiltre must start with " AND" since it is appended after the date clause; with an
             // empty date clause the leading AND would make the filter invalid.
+            this.grid_beyannameler.EndEdit();
             this.dtBeyannameler.DefaultView.RowFilter = filtretarih + filtrebeyannametur + filtrefirma + EkFiltre;
 
             this.lbl_sayi.Text = this.grid_beyannameler.Rows.Count.ToString();
