@@ -5,7 +5,8 @@ Not a real SQL Server: a small working replacement written from the program's ow
 (clsSQLDb, dialogMail). It speaks TDS 7.4 on 127.0.0.1:1433, accepts any SQL login and hands each
 SQL batch, or each sp_executesql call with its parameters, on to sqlite3:
 - one SQLite file per SQL Server database name in veritabani/ beside this file, made at first
-  start from veritabani.sql (sections `-- veritabani: NAME`); delete the folder to reset the data;
+  start from veritabani.sql (sections `-- veritabani: NAME [NAME …]`, each run in every database it
+  names); delete the folder to reset the data;
 - `use [X]` makes X the connection's database; `X.dbo.T` and `X..T` are table T of database X;
 - table hints WITH(NOLOCK)/WITH(READPAST) are dropped; `CONVERT(DATETIME, x, 103)` reads
   day/month/year text, and a 'dd.mm.yyyy[ hh:mm[:ss]]' literal is read as a date, as under a
@@ -41,11 +42,11 @@ class SqlHatasi(Exception):
 def veritabanlarini_hazirla():
     os.makedirs(VERI_KLASORU, exist_ok=True)
     with open(os.path.join(KLASOR, "veritabani.sql"), encoding="utf-8") as f:
-        bolumler = re.split(r"^--\s*veritabani:\s*(\S+)\s*$", f.read(), flags=re.M)
-    for ad, metin in zip(bolumler[1::2], bolumler[2::2]):
-        yol = dosya(ad)
-        if not os.path.exists(yol):
-            with sqlite3.connect(yol) as db:
+        bolumler = re.split(r"^--\s*veritabani:\s*(.+?)\s*$", f.read(), flags=re.M)
+    yeni = {ad for adlar in bolumler[1::2] for ad in adlar.split() if not var_mi(ad)}
+    for adlar, metin in zip(bolumler[1::2], bolumler[2::2]):
+        for ad in set(adlar.split()) & yeni:
+            with sqlite3.connect(dosya(ad)) as db:
                 db.executescript(metin)
 
 
@@ -55,6 +56,10 @@ def dosya(ad):
 
 def var_mi(ad):
     return os.path.exists(dosya(ad))
+
+
+def vt_yok(ad):
+    return SqlHatasi("Database '%s' does not exist. Make sure that the name is entered correctly." % ad, 911)
 
 
 # ---------------------------------------------------------------- T-SQL to SQLite
@@ -103,7 +108,7 @@ def cevir(sql, vt):
             if ad.upper() == vt.upper():
                 return tablo
             if not var_mi(ad):
-                raise SqlHatasi("Database '%s' does not exist. Make sure that the name is entered correctly." % ad, 911)
+                raise vt_yok(ad)
             adlar.add(ad.upper())
             return '"%s".%s' % (ad.upper(), tablo)
 
@@ -240,9 +245,10 @@ def kolon_metadata(kolonlar):
 
 def deger_yaz(tip, d, uzun):
     if tip in ("INT", "BIGINT"):
-        if d is None or (isinstance(d, str) and not d.strip()):
-            return b"\x00" if d is None else (b"\x04" + struct.pack("<i", 0) if tip == "INT" else b"\x08" + struct.pack("<q", 0))
-        return b"\x04" + struct.pack("<i", int(d)) if tip == "INT" else b"\x08" + struct.pack("<q", int(d))
+        if d is None:
+            return b"\x00"
+        sayi = int(d) if str(d).strip() else 0  # '' is 0, as SQL Server converts it
+        return b"\x04" + struct.pack("<i", sayi) if tip == "INT" else b"\x08" + struct.pack("<q", sayi)
     if d is None:
         return {"NVARCHAR": b"\xFF\xFF" if not uzun else struct.pack("<Q", 2 ** 64 - 1),
                 "BINARY": struct.pack("<Q", 2 ** 64 - 1)}.get(tip, b"\x00")
@@ -436,7 +442,7 @@ class Baglanti(socketserver.BaseRequestHandler):
         m = re.match(r"^\s*use\s+\[?(\w+)\]?\s*;?\s*$", sql, re.I)
         if m:
             if not var_mi(m.group(1)):
-                raise SqlHatasi("Database '%s' does not exist. Make sure that the name is entered correctly." % m.group(1), 911)
+                raise vt_yok(m.group(1))
             eski = self.vt
             self.vt_degistir(m.group(1))
             return envchange(1, self.vt.encode("utf-16-le"), eski.encode("utf-16-le")) + done(belirtec=son_belirtec)

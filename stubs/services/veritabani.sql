@@ -1,6 +1,6 @@
 -- Example data of the accounting program's SQL Server databases (SQL mode, Program=1),
 -- built into one SQLite file per database by stubs/services/sqlserver.py at its first start.
--- A section per database follows, headed by a line naming it; dates are text 'YYYY-MM-DD HH:MM:SS'.
+-- Each section runs in every database its heading line names; dates are text 'YYYY-MM-DD HH:MM:SS'.
 
 -- veritabani: ORKATEMP
 
@@ -110,9 +110,9 @@ CREATE TABLE DOSYALAR (
     dosya_kayitdamga UNIQUEIDENTIFIER
 );
 
--- veritabani: RALVARO_123_2024
+-- veritabani: RALVARO_123_2024 RALVARO_567_2024
 
--- ÖRNEK TİCARET LTD ŞTİ, year 2024. The SGK screen (company code '123-4') lists konum 4 only.
+-- The company year databases' tables (SGK bulk screen), the same in both.
 CREATE TABLE PUB_KIMLIKLER (
     kayitdamga UNIQUEIDENTIFIER,
     tckimliknr NVARCHAR(11),
@@ -147,6 +147,10 @@ CREATE TABLE ORT_DOSYALAR (
     belgeno INT,
     satir_kayitdamga UNIQUEIDENTIFIER
 );
+
+-- veritabani: RALVARO_123_2024
+
+-- ÖRNEK TİCARET LTD ŞTİ, year 2024. The SGK screen (company code '123-4') lists konum 4 only.
 INSERT INTO PUB_KIMLIKLER (kayitdamga, tckimliknr, adi, soyadi) VALUES
     ('131db618-84f4-4b4b-948a-84a5b43d4318', '12345678028', 'AYŞE', 'YILMAZ'),
     ('ba49c19f-c0a9-48be-b070-e38434d57084', '23456789138', 'MEHMET', 'KAYA'),
@@ -165,40 +169,6 @@ INSERT INTO PUB_OZLUKDOSYASI (isegiriscikis_kayitdamga, grup, kod, aciklama, tar
 -- veritabani: RALVARO_567_2024
 
 -- ARSLAN KIRTASİYE - AHMET ARSLAN, year 2024. The SGK screen (company code '567-1') lists konum 1 only.
-CREATE TABLE PUB_KIMLIKLER (
-    kayitdamga UNIQUEIDENTIFIER,
-    tckimliknr NVARCHAR(11),
-    adi NVARCHAR(50),
-    soyadi NVARCHAR(50)
-);
-CREATE TABLE PUB_ISEGIRISCIKIS (
-    konum INT,
-    isegiristarihi DATETIME,
-    isdencikistarihi DATETIME NULL,
-    kayitdamga UNIQUEIDENTIFIER,
-    personel_kayitdamga UNIQUEIDENTIFIER,
-    sgkgiriscikisktrl INT NOT NULL DEFAULT 0
-);
-CREATE TABLE PUB_OZLUKDOSYASI (
-    ID INTEGER PRIMARY KEY AUTOINCREMENT,
-    isegiriscikis_kayitdamga UNIQUEIDENTIFIER,
-    grup INT,
-    kod INT,
-    aciklama NVARCHAR(100),
-    tarih DATETIME,
-    onay BIT NOT NULL DEFAULT 0
-);
-CREATE TABLE ORT_DOSYALAR (
-    konum INT,
-    tablo INT,
-    IDkayit INT,
-    aciklama NVARCHAR(100),
-    dosyaadi NVARCHAR(260),
-    dosyatip INT,
-    belgetarih DATETIME,
-    belgeno INT,
-    satir_kayitdamga UNIQUEIDENTIFIER
-);
 INSERT INTO PUB_KIMLIKLER (kayitdamga, tckimliknr, adi, soyadi) VALUES
     ('6a151044-6d43-4715-9352-d63f337e6853', '78901234688', 'ELİF', 'ÖZTÜRK'),
     ('345986d3-3aa6-4f52-a82f-860ede282d59', '89012345798', 'BURAK', 'AYDIN'),

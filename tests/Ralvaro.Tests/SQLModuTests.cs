@@ -72,7 +72,7 @@ namespace Ralvaro.Tests
             Directory.CreateDirectory(yil);
             File.WriteAllText(Path.Combine(yil, "KDV1_1234567890_022024-022024-B.PDF"), "b");
             File.WriteAllText(Path.Combine(yil, "MUHSGK_1234567890_012024-012024-B.PDF"), "b");
-            Oku("UPDATE BEYANNAME SET gonderildi = 0");
+            new clsSQLDb(Baglanti).SorguCalistir("UPDATE BEYANNAME SET gonderildi = 0");
 
             int firma = 0, satir = 0;
             string smmm = null, unvan = null;
