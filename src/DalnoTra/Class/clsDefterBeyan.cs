@@ -343,6 +343,8 @@ namespace DalnoTra.Class
                             () =>
                             {
                                 gecisScreen.Thread_Tanimla(Thread.CurrentThread);
+                                try
+                                {
                                 // Set from the worker thread and left set after the call returns,
                                 // so later logins on this instance also use the portal.
                                 Portaldan_Token_Alinacak = true;
@@ -362,9 +364,9 @@ namespace DalnoTra.Class
                                     }
                                     catch (Exception ex1)
                                     {
-                                        // An exception thrown here ends the worker thread only. It
-                                        // does not reach the catch below, so the method still logs
-                                        // out and returns the current result.
+                                        // An exception thrown here is logged at the end of the
+                                        // worker and ends it. It does not reach the catch below, so
+                                        // the method still logs out and returns the current result.
                                         throw new Exception($"Entegrasyon Sistemi Hata Döndürdü\n{ex1.Message}");
                                     }
                                     var Veri_Model =  JsonCikti.FromJson(Donen_Deger);
@@ -384,6 +386,11 @@ namespace DalnoTra.Class
                                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "API.txt", $"VERGINO=\"{Portal_Gelen_Sonuc?.Sonuc?.MukellefKimlikNo}\"");
                                     gecisScreen.IcerikDegistir("Programa aktarıldı.", "Bekleyiniz");
 
+                                }
+                                }
+                                catch (Exception ex2)
+                                {
+                                    eMetods.Logla(ex2.Message, "Error-EntegrasyonKey");
                                 }
                             })
                         { IsBackground = false };
@@ -563,6 +570,7 @@ namespace DalnoTra.Class
                 else
                 {
                     Token = JsonCikti.FromJson(Veri).Token;
+                    Aktif_Gonderim_Defter_Turu = Gonderim_Defter_Tur.Standart;
                     Aktif_Mukellef_Bilgisi = Mukellef_Genel_Bilgileri_Yukle();
                     if (!eMetods.BosveyaNull(Token))
                     {
@@ -651,6 +659,7 @@ namespace DalnoTra.Class
                     // Token comes from the outer envelope (Veri_Model.Token), not from Deger. A
                     // successful switch replaces the current token.
                     Token = Veri_Model.Token;
+                    Aktif_Gonderim_Defter_Turu = Gonderim_Defter_Tur.Standart;
                     // Taxpayer details are reloaded after every new token, because a switch
                     // changes which taxpayer the session belongs to.
                     Aktif_Mukellef_Bilgisi = Mukellef_Genel_Bilgileri_Yukle();
