@@ -168,11 +168,15 @@ namespace Ralvaro.Tests
         public void Gider_kaydi_giderbelgeislemleri_create_adresine_gider()
         {
             ProgramTanimlar.AlanTanimlar = new Alan_Tanimlari { apiKey = "k", apiSecretKey = "s" };
+            // The answer is read in pieces of up to 1024 bytes. Its two-byte letters change step
+            // at byte 1030, so one piece edge falls inside a letter.
+            var ad = new string('Ş', 497) + "A" + new string('Ş', 600);
             var r = TekIstek(c => c.Defter_Islem_Gonder("{\"giderBelgeleri\":[]}", clsDefterBeyan.Defter_Islemi.Gider, clsDefterBeyan.Defter_Yontemi.create),
-                "{\"giderBelgeleri\":[{\"id\":\"42\"}]}");
+                "{\"giderBelgeleri\":[{\"id\":\"42\",\"ad\":\"" + ad + "\"}]}");
             Assert.Equal("/rs/api/giderbelgeislemleri/create", r.yol);
             Assert.Equal("TKN", r.token);
             Assert.Equal("42", (string)JToken.Parse(r.sonuc).SelectToken("giderBelgeleri[0].id"));
+            Assert.Equal(ad, (string)JToken.Parse(r.sonuc).SelectToken("giderBelgeleri[0].ad"));
         }
 
         [Fact]

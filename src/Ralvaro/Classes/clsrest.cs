@@ -85,9 +85,15 @@ namespace Ralvaro.Classes
                 }
                 
 
-                Stream posrRequest = Request.GetResponse().GetResponseStream();
-                Bitmap img = new Bitmap(posrRequest);
-                return img;
+                using (WebResponse Response = Request.GetResponse())
+                using (Stream posrRequest = Response.GetResponseStream())
+                {
+                    MemoryStream Bellek = new MemoryStream();
+                    posrRequest.CopyTo(Bellek);
+                    Bellek.Position = 0;
+                    Bitmap img = new Bitmap(Bellek);
+                    return img;
+                }
             }
             catch (Exception E)
             {
@@ -178,13 +184,16 @@ namespace Ralvaro.Classes
                 using (var posrRequest = ((!posrRequest1.IsNull()) ? posrRequest1 : poResponse.GetResponseStream()))
                 {
                     bool Dongu = true;
+                    Decoder Cozucu = Encoding.UTF8.GetDecoder();
+                    char[] lcBuffer = new char[Encoding.UTF8.GetMaxCharCount(1024)];
                     while (Dongu)
                     {
                         int byteRead = posrRequest.Read(lbBuffer, 0, 1024);
 
                         if (byteRead > 0)
                         {
-                            lsResponse.Append(Encoding.UTF8.GetString(lbBuffer, 0, byteRead));
+                            int charCount = Cozucu.GetChars(lbBuffer, 0, byteRead, lcBuffer, 0);
+                            lsResponse.Append(lcBuffer, 0, charCount);
                         }
                         else
                         {
@@ -217,8 +226,8 @@ namespace Ralvaro.Classes
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "----------------------------- İŞLEM  -----------------------------");
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "SERVIS---URL:" + ServisUrl);
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "HEADER-TOKEN:" + (Header_Token.BosveyaNull() ? "" : "***"));
-                    eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", Headers.toJSON().Json_Guzellestir());
-                    eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", Data.Json_Guzellestir());
+                    eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", Headers.Select(h => new RestHeaders { Baslik = h.Baslik, Deger = h.Deger.BosveyaNull() ? "" : "***", DongudeKullan = h.DongudeKullan }).ToList().toJSON().Json_Guzellestir());
+                    eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "DATA:" + (Data.BosveyaNull() ? "" : "***"));
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "----------------------------- SONUÇ  -----------------------------");
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", Cikti.Deger.Json_Guzellestir());
                     eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "RestLog.txt", "CIKAN-TOKEN: " + (Cikti.Token.BosveyaNull() ? "" : "***"));
