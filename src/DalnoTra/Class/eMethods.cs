@@ -56,7 +56,7 @@ namespace DalnoTra.Class
         {
             // Convert Base64 String to byte[]
             byte[] imageBytes = Convert.FromBase64String(base64String);
-            using (MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
+            MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
             {
                 // Convert byte[] to Image
                 return (Bitmap)Image.FromStream(ms, true);
@@ -133,8 +133,7 @@ namespace DalnoTra.Class
 
         /// <summary>
         /// Yields direct children, grandchildren and their children, then the top-level control
-        /// itself. Fourth-level controls are yielded only through a third-level control that has
-        /// children; the third-level control itself is never yielded.
+        /// itself. Fourth-level controls are yielded right after their third-level parent.
         /// </summary>
         public static IEnumerable<Control> TumObjeler(Control.ControlCollection controls)
         {
@@ -151,9 +150,12 @@ namespace DalnoTra.Class
 
                             if (cChild2.Controls.Count > 0)
                                 foreach (Control cChild3 in cChild2.Controls)
+                                {
+                                    yield return cChild3;
                                     if (cChild3.Controls.Count > 0)
                                         foreach (Control cChild4 in cChild3.Controls)
                                             yield return cChild4;
+                                }
                         }
                 }
                 yield return control;
@@ -282,8 +284,11 @@ namespace DalnoTra.Class
 
                     // The saved file is reopened and copied into a new bitmap, and the result is
                     // cloned to 24-bit RGB so callers get one fixed pixel format.
-                    var bitmap = new Bitmap(new Bitmap(ProgramTanimlar.Program_Temp_Dizini + "full.png"));
-                    return (bitmap.Clone(new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.PixelFormat.Format24bppRgb));
+                    using (var fileBitmap = new Bitmap(ProgramTanimlar.Program_Temp_Dizini + "full.png"))
+                    using (var bitmap = new Bitmap(fileBitmap))
+                    {
+                        return (bitmap.Clone(new System.Drawing.Rectangle(0, 0, bitmap.Width, bitmap.Height), System.Drawing.Imaging.PixelFormat.Format24bppRgb));
+                    }
                 }
             }
             catch (Exception ex)
