@@ -217,10 +217,11 @@ namespace DalnoTra.Dialogs
 
                                     if (grid_islemler.InvokeRequired)
                                     {
+                                        int Sira = Say;
                                         grid_islemler.BeginInvoke(new Action(() =>
                                         {
-                                            if (!grid_islemler.Rows[Say].Displayed)
-                                                grid_islemler.FirstDisplayedScrollingRowIndex = grid_islemler.Rows[Say].Index;
+                                            if (!grid_islemler.Rows[Sira].Displayed)
+                                                grid_islemler.FirstDisplayedScrollingRowIndex = grid_islemler.Rows[Sira].Index;
                                         }));
                                     }
                                     else
@@ -245,33 +246,42 @@ namespace DalnoTra.Dialogs
                                         clsMailGonderimi mlg = new clsMailGonderimi(this,MailBilgisi);
                                         if (mlg.Gonder())
                                         {
-                                            Satir["sonuc_aciklama"] = "e-Posta Gönderimi başarılı!";
-                                            Satir["islemsonuc"] = Resources.checks_32;
+                                            this.Invoke(new Action(() =>
+                                            {
+                                                Satir["sonuc_aciklama"] = "e-Posta Gönderimi başarılı!";
+                                                Satir["islemsonuc"] = Resources.checks_32;
+                                            }));
                                         }
 
                                     }
                                     else
                                     {
-                                        Satir["sonuc_aciklama"] = "e-Posta Yok!";
-                                        Satir["islemsonuc"] = Resources.cancel;
+                                        this.Invoke(new Action(() =>
+                                        {
+                                            Satir["sonuc_aciklama"] = "e-Posta Yok!";
+                                            Satir["islemsonuc"] = Resources.cancel;
+                                        }));
                                     }
                                     System.Windows.Forms.Application.DoEvents();
                                     // The progress counter shows done/total. For example, after
                                     // the third of ten rows it reads "3/10".
-                                    slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                    this.Invoke(new Action(() => slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString()));
                                 }
                                 catch (Exception ex)
                                 {
                                     // The error is written into the row and logged, and the loop
                                     // goes on with the next row.
-                                    Satir["sonuc_aciklama"] = "Hata : " + eMetods.Logla(ex.Message, "Error",false);
-                                    Satir["islemsonuc"] = Resources.cancel;
+                                    this.Invoke(new Action(() =>
+                                    {
+                                        Satir["sonuc_aciklama"] = "Hata : " + eMetods.Logla(ex.Message, "Error",false);
+                                        Satir["islemsonuc"] = Resources.cancel;
+                                    }));
                                 }
                             }
                             oDialog.Goster("Mail Gönderim İşlemleri tamamlandı.!", "Dikkat", MessageBoxButtons.OK, false);
                             // Setting the result closes the dialog after the completion message is
                             // dismissed.
-                            this.DialogResult = DialogResult.OK;
+                            this.Invoke(new Action(() => this.DialogResult = DialogResult.OK));
                         });
                         t.Start();
                         break;
@@ -337,13 +347,16 @@ namespace DalnoTra.Dialogs
                                         File.SetLastWriteTime(item.TahKayitPath, item.BeyannameGonderimTarihi);
                                     }
 
-                                    grid_islemler.Rows[Say].Cells["grid_sonucaciklama"].Value = "Kaydedildi";
-                                    grid_islemler.Rows[Say].Cells["islemsonuc"].Value = Resources.nav_redo_green_32;
+                                    this.Invoke(new Action(() =>
+                                    {
+                                        grid_islemler.Rows[Say].Cells["grid_sonucaciklama"].Value = "Kaydedildi";
+                                        grid_islemler.Rows[Say].Cells["islemsonuc"].Value = Resources.nav_redo_green_32;
 
-                                    slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                        slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                    }));
                                 }
 
-                                DialogResult = DialogResult.OK;
+                                this.Invoke(new Action(() => DialogResult = DialogResult.OK));
 
                             }
 
