@@ -593,7 +593,11 @@ namespace DalnoTra.Forms
 			{
 				Application.DoEvents();
                 this.webDriver = eMethods.BrowserHazirla(ProgramTanimlar.Tarayici);
-                // A null driver skips all work. ThreadIslemBitti is then not set on this path.
+                // A null driver skips all work and only sets ThreadIslemBitti.
+                if (this.webDriver == null)
+                {
+                    this.ThreadIslemBitti = true;
+                }
                 if (this.webDriver != null)
                 {
                     if (ProgramTanimlar.Islem == eGorev.VergiLevhasiIndir || ProgramTanimlar.Islem == eGorev.EskiVergiDaireSitesineGir)
@@ -927,6 +931,7 @@ namespace DalnoTra.Forms
 				case eGorev.YeniVergiDaireSGKVNEsle:
                 case eGorev.VergiLevhasiIndir:
 				case eGorev.YeniVDBeyannameGONDER:
+				case eGorev.EskiVDBeyannameGONDER:
                 case eGorev.EskiEBeyanSitesineGir:
                 case eGorev.POSSorgula:
                     {
@@ -1456,7 +1461,7 @@ namespace DalnoTra.Forms
 							// Also keeps two rows on the same page from mapping to one file name.
 							if (indirilecekler.Exists((BeyannameIndirilenler s) => s.BeyKayitPath.Equals(bilgi.BeyKayitPath)))
 							{
-								string listeEki = string.Concat(indirilecekler.Where((BeyannameIndirilenler s) => s.BeyKayitPath.Contains(string.Format("*{0}*", Path.GetFileNameWithoutExtension(bilgi.BeyKayitPath)))).Count<BeyannameIndirilenler>(), 1.ToString().PadLeft(2, '0'));
+								string listeEki = string.Concat(indirilecekler.Where((BeyannameIndirilenler s) => s.BeyKayitPath.Contains(Path.GetFileNameWithoutExtension(bilgi.BeyKayitPath).TrimEnd('B'))).Count<BeyannameIndirilenler>(), 1.ToString().PadLeft(2, '0'));
 								bilgi.BeyKayitPath = string.Format("{0}{1}_{2}_{3}{4}-{5}{6}-{7}-B.PDF", new object[] { kayitDizini, bilgi.BeyannameKodu, bilgi.VergiTC, bilgi.Beyan_Ay_Baslangic, bilgi.Beyan_Yil_Baslangic, bilgi.Beyan_Ay_Bitis, bilgi.Beyan_Yil_Bitis, listeEki });
 								bilgi.TahKayitPath = string.Format("{0}{1}_{2}_{3}{4}-{5}{6}-{7}-T.PDF", new object[] { kayitDizini, bilgi.BeyannameKodu, bilgi.VergiTC, bilgi.Beyan_Ay_Baslangic, bilgi.Beyan_Yil_Baslangic, bilgi.Beyan_Ay_Bitis, bilgi.Beyan_Yil_Bitis, listeEki });
 							}
