@@ -92,6 +92,10 @@ namespace DalnoTra
                             {
                                 NativeMethods.MoveFileEx(Enproblem, MoveTo,
                                 MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
+                                var YeniDosya = MoveTo + ".yeni";
+                                using (var fs = File.Create(YeniDosya)) { zipEntry.Extract(fs); }
+                                NativeMethods.MoveFileEx(YeniDosya, Enproblem,
+                                MoveFileFlags.MOVEFILE_REPLACE_EXISTING | MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
                                 eMetods.Logla(mesaj.Message, "Error");
                             }
                         }
