@@ -95,8 +95,7 @@ namespace DalnoTra
                         {
                             if (File.Exists(Path.Combine(Dizin, zipEntry.FileName)))
                             {
-                                NativeMethods.MoveFileEx(Path.Combine(Dizin, zipEntry.FileName), eMetods.Logla(Path.Combine(ProgramTanimlar.Program_Temp_Dizini, Path.GetFileName(zipEntry.FileName)) + Guid.NewGuid(),""),
-                                MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
+                                File.Move(Path.Combine(Dizin, zipEntry.FileName), eMetods.Logla(Path.Combine(ProgramTanimlar.Program_Temp_Dizini, Path.GetFileName(zipEntry.FileName)) + Guid.NewGuid(), ""));
                             }
                             zipEntry.Extract(Dizin, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
                         }
