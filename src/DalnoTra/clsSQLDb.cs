@@ -21,7 +21,7 @@ namespace DalnoTra
             {
                 if (disposing)
                 {
-
+                    sConnection?.Dispose();
                 }
 
             }
@@ -281,7 +281,7 @@ namespace DalnoTra
         /// </summary>
         /// <param name="Sorgu">Çalıştırılacak Sorgu</param> 
         /// <param name="Beklet">Girilen sorgu çalıştırıldıktan sonra yarım saniye beklemesini sağlar.</param> 
-        /// <returns>Her zaman true döner.</returns>
+        /// <returns>Başarılıysa true, hata olursa false döner.</returns>
         public bool SorguCalistir(string Sorgu, bool Beklet = false)
         {
             try
@@ -298,6 +298,7 @@ namespace DalnoTra
             catch (Exception Ex)
             {
                 Logla(Ex.Message, Sorgu);
+                return false;
             }
             return true;
         }
@@ -307,7 +308,7 @@ namespace DalnoTra
         /// <param name="Sorgu">Çalıştırılacak Sorgu</param> 
         /// <param name="Parametreler">Sorguya Eklenecek parametreler</param> 
         /// <param name="Beklet">Girilen sorgu çalıştırıldıktan sonra yarım saniye beklemesini sağlar.</param> 
-        /// <returns>Her zaman true döner.</returns>
+        /// <returns>Başarılıysa true, hata olursa false döner.</returns>
         public bool SorguCalistir(string Sorgu, List<System.Data.SqlClient.SqlParameter> Parametreler, bool Beklet = false)
         {
             try
@@ -324,6 +325,7 @@ namespace DalnoTra
             catch (Exception Ex)
             {
                 Logla(Ex.Message, Sorgu);
+                return false;
             }
             return true;
         }
