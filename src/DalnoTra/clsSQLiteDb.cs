@@ -51,7 +51,7 @@ namespace DalnoTra
             catch (Exception Ex)
             {
                 Logla($"HATA*** clsSQLiteDb.SQLBaglantiKapat Bağlantısı sağlanamadı! \n" +
-                    $" {DBSQLite.ConnectionString}\n" +
+                    $" {DBSQLite?.ConnectionString}\n" +
                     $"Uyarı: \n{Ex.Message}");
             }
         }
@@ -219,7 +219,7 @@ namespace DalnoTra
                 SQLiteCommand cmd = DBSQLite.CreateCommand();
                 cmd.Connection = DBSQLite;
                 cmd.CommandText = Sorgu;
-                cmd.Parameters.AddRange(Parametreler.ToArray());
+                foreach (var P in Parametreler) cmd.Parameters.AddWithValue(P.ParameterName, P.Value);
                 cmd.ExecuteNonQuery();
                 if (Beklet) System.Threading.Thread.Sleep(500);
             }
