@@ -188,10 +188,9 @@ namespace DalnoTra.f_UserControls
 										// the +/- grid column reads this value.
 										dr [ "b_gelirgider" ] = 1 ;
 										dr [ "RalvaroID" ] = eMetods.Veri ( node [ "RalvaroID" ] ) ;
-										// The stored flag is the inverse of the file's
-										// nihaiTuketici value; an empty value is passed to
-										// Convert.ToBoolean as given.
-										dr [ "b_nihaituketici" ] = ! Convert.ToBoolean ( eMetods.IsNull ( eMetods.Veri ( node [ "nihaiTuketici" ] ) ) ) ;
+										// The stored flag follows the file's nihaiTuketici
+										// value; an empty value is stored as false.
+										dr [ "b_nihaituketici" ] = ! eMetods.BosveyaNull ( eMetods.toStr ( eMetods.Veri ( node [ "nihaiTuketici" ] ) ) ) && Convert.ToBoolean ( eMetods.toStr ( eMetods.Veri ( node [ "nihaiTuketici" ] ) ) ) ;
 										dr [ "b_belgeTarihi" ] = eMetods.Veri ( node [ "kayitTarihi" ] ) ;
 										dr [ "b_belgeSeriNo" ] = eMetods.Veri ( node [ "belgeSeriNo" ] ) ;
 										dr [ "b_belgeSiraNo" ] = eMetods.Veri ( node [ "belgeSiraNo" ] ) ;
@@ -962,6 +961,7 @@ namespace DalnoTra.f_UserControls
 						  , true
 					  ) == DialogResult.Yes )
 					{
+						HashSet<string> denenenBelgeler = new HashSet<string> ( ) ;
 						// The loop walks every grid row, but each call sends the whole document
 						// that the row's guid belongs to.
 						for ( int i = 0 ; i < grid_DefterBeyan.RowCount ; i++ )
@@ -980,8 +980,10 @@ namespace DalnoTra.f_UserControls
 								grid_DefterBeyan.Rows [ i ].Selected = true ;
 								var value = eMetods.GetRowCellValue ( grid_DefterBeyan , i , colbilgi ) ;
 								// Rows already marked Gonderildi (99) are skipped, so lines of a
-								// document that was already sent are not sent again.
+								// document that was already sent are not sent again; each
+								// document is tried only once per run.
 								if ( ! eMetods.IsNull ( value ) && Convert.ToInt32 ( value ) == (int) Durumlar.Gonderildi ) continue ;
+								if ( ! denenenBelgeler.Add ( eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , i , colb_guid ) ) ) ) continue ;
 
 
 								// The book type comes from the user settings, not from the
@@ -1316,14 +1318,14 @@ namespace DalnoTra.f_UserControls
 											{
 												// For the service sale codes 200020000 and 200020001
 												// the sub-type is replaced by the service stock code
-												// cached for SM or standard books.
+												// cached for the current book type.
 												if ( eMetods.InEsitse ( eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_ralvaroKod ) ) ,
-												  new [ ] { "200020000" , "200020001" } ) ) k.gelirKayitAltTuruKodu = hizmet_stok_ ;
+												  new [ ] { "200020000" , "200020001" } ) ) k.gelirKayitAltTuruKodu = DefterTuru == clsDefterBeyan.Gonderim_Defter_Tur.Isletme ? hizmet_stok_im : hizmet_stok_ ;
 												else
 													k.gelirKayitAltTuruKodu = eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_gelirKayitAltTuruKodu ) ) ;
 											}
 											else if ( eMetods.InEsitse ( eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_ralvaroKod ) ) , new [ ] { "200020000" , "200020001" } ) )
-												k.gelirKayitAltTuruKodu = hizmet_stok_ ;
+												k.gelirKayitAltTuruKodu = DefterTuru == clsDefterBeyan.Gonderim_Defter_Tur.Isletme ? hizmet_stok_im : hizmet_stok_ ;
 
 											if ( ! eMetods.IsNull ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_kismiIstisnaKodu ) ) ) k.kismiIstisnaKodu = eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_kismiIstisnaKodu ) ) ;
 											if ( ! eMetods.IsNull ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_kismiIstisnaOrani ) ) ) k.kismiIstisnaOrani = eMetods.toStr ( eMetods.GetRowCellValue ( grid_DefterBeyan , index , cols_kismiIstisnaOrani ) ).ToDecimal ( ) ;
@@ -1424,7 +1426,9 @@ namespace DalnoTra.f_UserControls
 				cGecisScreen ekran = new cGecisScreen ( ) ;
 				ekran.IcerikDegistir ( "Kayıtlar gönderiliyor." , "Bekleyiniz" ) ;
 				// Kayitlari_Gonder blocks here, pumping messages itself, until every row is done.
-				Kayitlari_Gonder ( ) ;
+				kayıtlarıGönderToolStripMenuItem.Enabled = false ;
+				try { Kayitlari_Gonder ( ) ; }
+				finally { kayıtlarıGönderToolStripMenuItem.Enabled = true ; }
 				ekran.EkraniKapat ( ) ;
 			}
 			catch ( Exception ex )
