@@ -376,6 +376,9 @@ namespace DalnoTra.f_UserControls
                     {
                         eMetods.Logla("Sisteme Girildi", "Test", false);
 
+                        try
+                        {
+
                         // The user sees the taxpayer the portal session belongs to and must answer
                         // Yes before anything is created. The service logout below runs after
                         // either answer.
@@ -596,6 +599,11 @@ namespace DalnoTra.f_UserControls
                             oDialog.Goster(string.Format("'{0}' Defter Beyan Portalına Gönderim yapıldı...\n\n" +
                                 "Defter Beyan Portalına giriş yaparak Gönderilen Beyannameyi Kontrol ediniz.",
                                 eMetods.AciklamaGetir<GIB_Beyanname_Turleri>(Beyanname_Bilgileri.Beyanname)), "Dikkat", MessageBoxButtons.OK, false);
+                        }
+                        }
+                        catch (Exception _hata_)
+                        {
+                            eMetods.Logla(_hata_.Message, "Error-Beyanname_Gonder()", false);
                         }
 
                         // Logout runs whether or not the user confirmed, as long as login
