@@ -86,6 +86,7 @@ namespace Ralvaro.Classes
                             GecisScreen.IcerikDegistir($"Uyumlu ChromeDriver({Vers.Ver}) Sürümü indiriliyor..\n{R}", $"Bekleyiniz");
                         })).ContinueWith((s) =>
                         {
+                            if (s.Status != TaskStatus.RanToCompletion) return;
                             clsGuncelleme.ZipCoz(DosyaZip, Path.GetTempPath());
                             if (File.Exists(Path.Combine(Path.GetTempPath(), "chromedriver.exe")))
                                 File.Move(Path.Combine(Path.GetTempPath(), "chromedriver.exe"), DosyaYolu);
