@@ -42,12 +42,16 @@ namespace Ralvaro.Classes
 
             if (!eMetods.IsNull(E.Cookies))
             {
+                List<string> C = new List<string>();
                 foreach (var c in E.Cookies.AllCookies)
                 {
-                    // Each cookie is sent as its own "name=value" entry; WebClient joins repeated
-                    // Cookie values into one header.
-                    string C = string.Format("{0}={1}", c.Name, c.Value);
-                    CookieleriEkle(C);
+                    // Each cookie becomes a "name=value" entry; all entries are sent in one
+                    // Cookie header separated by "; ".
+                    C.Add(string.Format("{0}={1}", c.Name, c.Value));
+                }
+                if (C.Count > 0)
+                {
+                    CookieleriEkle(string.Join("; ", C));
                 }
             }
 
@@ -73,7 +77,7 @@ namespace Ralvaro.Classes
         {
             try
             {
-                webClient.OpenRead(new Uri(DosyaLinki));
+                webClient.OpenRead(new Uri(DosyaLinki)).Close();
             }
             catch (Exception ex)
             {
@@ -106,6 +110,14 @@ namespace Ralvaro.Classes
             try
             {
                 IndirmeTamam = true;
+                if (e.Error != null)
+                {
+                    eMetods.Logla(e.Error.Message, "Error");
+                }
+                else if (e.Cancelled)
+                {
+                    eMetods.Logla("İndirme iptal edildi!", "Error");
+                }
             }
             catch (Exception ex)
             {
@@ -148,10 +160,10 @@ namespace Ralvaro.Classes
                 {
                     webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
                     webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
-                    webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
-                    // Set after the async start. If completion fired first, it would be reset to
-                    // false and the loop would never end.
+                    // Cleared before the async start, so a completion that fires first is not
+                    // overwritten.
                     IndirmeTamam = false;
+                    webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
                     screen.IcerikDegistir(_DosyaAdi + " \n Bekleyiniz...", "Dosya Indiriliyor!");
                     // Application.DoEvents lets progress and completion events run on the UI
                     // thread; this is a busy wait with full CPU use.
@@ -166,8 +178,8 @@ namespace Ralvaro.Classes
                     {
                         webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
                         webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
-                        webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
                         IndirmeTamam = false;
+                        webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
                         screen.IcerikDegistir(_DosyaAdi + " \n Bekleyiniz...", "Dosya Indiriliyor!");
                         while (!IndirmeTamam)
                         {
