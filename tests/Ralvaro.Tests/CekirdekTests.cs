@@ -70,6 +70,13 @@ namespace Ralvaro.Tests
         }
 
         [Fact]
+        public void ToDecimal_EksiIsaretAyiracSayilmaz()
+        {
+            Assert.Equal(-1.5m, "-1,5".ToDecimal());
+            Assert.Equal(-1234.56m, "-1.234,56".ToDecimal());
+        }
+
+        [Fact]
         public void SQLiteDb_FirmaTanimlariniGrideDoldurur()
         {
             var db = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".Db");

@@ -79,11 +79,10 @@ namespace Ralvaro.Classes
 		public static Bitmap Base64ToImage(string base64String)
 		{
 			byte[] imageBytes = Convert.FromBase64String(base64String);
-			using (var ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
-			{
-				Image image = Image.FromStream(ms, true);
-				return (Bitmap)image;
-			}
+			// The stream stays open, since the image reads from it for as long as it lives.
+			var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
+			Image image = Image.FromStream(ms, true);
+			return (Bitmap)image;
 		}
 
 		/// <summary>
@@ -182,6 +181,7 @@ namespace Ralvaro.Classes
 							{
 								foreach (Control p in seviye2.Controls)
 								{
+									yield return p;
 									if (p.Controls.Count > 0)
 									{
 										foreach (Control q in p.Controls)
@@ -323,8 +323,11 @@ namespace Ralvaro.Classes
 					}
 					// The saved file is read back and the image is cloned to 24bpp RGB, so callers
 					// always get that pixel format whatever the screenshot used.
-					Bitmap _img = new Bitmap(new Bitmap(ProgramTanimlar.Program_Temp_Dizini + "full.png"));
-					return _img.Clone(new Rectangle(0, 0, _img.Width, _img.Height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+					using (var _dosya = new Bitmap(ProgramTanimlar.Program_Temp_Dizini + "full.png"))
+					{
+						Bitmap _img = new Bitmap(_dosya);
+						return _img.Clone(new Rectangle(0, 0, _img.Width, _img.Height), System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+					}
 				}
 			}
 			catch (Exception hata)
@@ -813,8 +816,10 @@ namespace Ralvaro.Classes
 			{
 				using (WebClient client = new WebClient())
 				{
-					client.OpenRead(new Uri(URL));
-					return Convert.ToInt64(client.ResponseHeaders["Content-Length"]);
+					using (client.OpenRead(new Uri(URL)))
+					{
+						return Convert.ToInt64(client.ResponseHeaders["Content-Length"]);
+					}
 				}
 			}
 			catch (Exception)
@@ -838,7 +843,7 @@ namespace Ralvaro.Classes
 			{
 				string sourceNumber = value;
 				IEnumerable<char> punctuations = value
-					.Where(x => char.IsPunctuation(x))
+					.Where(x => char.IsPunctuation(x) && x != '-')
 					.Distinct();
 
 				int count = punctuations.Count();
@@ -883,7 +888,7 @@ namespace Ralvaro.Classes
 			{
 				string sourceNumber = value;
 				IEnumerable<char> punctuations = value
-					.Where(x => char.IsPunctuation(x))
+					.Where(x => char.IsPunctuation(x) && x != '-')
 					.Distinct();
 
 				int count = punctuations.Count();
