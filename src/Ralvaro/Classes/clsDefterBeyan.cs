@@ -359,6 +359,8 @@ namespace Ralvaro.Classes
                         Portaldan_Token_Alinacak = true;
                         //Login Kullanıcı kodu ve şifre Servise gönderilir.
                         GecisEkrani.IcerikDegistir("Giriş yapılıyor", "Bekleyiniz");
+                        try
+                        {
                         if (Defter_Beyan_Giris())
                         {
                             GecisEkrani.IcerikDegistir("Bilgiler alınıyor", "Bekleyiniz");
@@ -389,6 +391,11 @@ namespace Ralvaro.Classes
                             eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "API.txt", $"APISECRETKEY=\"{Portal_Gelen_Sonuc?.Sonuc?.ApiSecret}\"");
                             eMethods.DosyayaYazdir(ProgramTanimlar.Program_Temp_Dizini + "API.txt", $"VERGINO=\"{Portal_Gelen_Sonuc?.Sonuc?.MukellefKimlikNo}\"");
                             GecisEkrani.IcerikDegistir("Programa aktarıldı.", "Bekleyiniz");
+                        }
+                        }
+                        catch (Exception ex)
+                        {
+                            eMetods.Logla(ex.Message, "Error-EntegrasyonKey", false);
                         }
                         return;
                     });
@@ -656,6 +663,7 @@ namespace Ralvaro.Classes
                     // one, and it is saved with the current time so OturumKurtar can later close
                     // the session.
                     Token = JsonCikti.FromJson(Sonuc).Token;
+                    Aktif_Gonderim_Defter_Turu = Gonderim_Defter_Tur.Standart;
                     if (Token.BosveyaNull() == false)
                     {
                         using (var Ini = new INIFile(ProgramTanimlar.program_tanimlari))
@@ -783,14 +791,13 @@ namespace Ralvaro.Classes
         /// <returns></returns>
         private bool Defter_Beyan_Giris()
         {
-            if (Kullanici_Bilgileri.SMMM_VergiNo.BosveyaNull() || Kullanici_Bilgileri.Firma_Vergino.BosveyaNull())
+            if (Kullanici_Bilgileri.SMMM_VergiNo.BosveyaNull() || (Kullanici_Bilgileri.Firma_Vergino.BosveyaNull() && Kullanici_Bilgileri.Firma_Tckimlikno.BosveyaNull()))
             {
                 oDialog.Goster("SMMM veya Seçilen Firmanın Vergi No Bilgileri Boş!\nDefter Beyana Giriş yapılamaz", "Dikkat");
                 return false;
             }
-            // The TC identity number is used only when Firma_Vergino is null; an empty tax number
-            // has already been rejected above.
-            var FirmaVeTCno = Kullanici_Bilgileri.Firma_Vergino.IsNull() == true ? Kullanici_Bilgileri.Firma_Tckimlikno : Kullanici_Bilgileri.Firma_Vergino;
+            // The TC identity number is used only when Firma_Vergino is null or empty.
+            var FirmaVeTCno = Kullanici_Bilgileri.Firma_Vergino.BosveyaNull() == true ? Kullanici_Bilgileri.Firma_Tckimlikno : Kullanici_Bilgileri.Firma_Vergino;
             try
             {
                 // The first call logs in and may then switch, while a later call with a live token
@@ -863,8 +870,8 @@ namespace Ralvaro.Classes
         public string Defter_Islem_Gonder(string Veri, Defter_Islemi Islem, Defter_Yontemi Yontem)
         {
             var Sonuc = "";
-            // Nothing is sent without a client, a Token and data. The empty result is still
-            // logged, and IslemLog must then parse an empty string.
+            // Nothing is sent without a client, a Token and data, and an empty result is not
+            // logged.
             if (Rest.IsNull() == false && Token.BosveyaNull() == false && Veri.BosveyaNull() == false)
             {
                 IslemLog(Veri, "İŞLEM", Islem, Yontem);
@@ -945,7 +952,8 @@ namespace Ralvaro.Classes
 
                 }
             }
-            IslemLog(Sonuc, "Sonuç", Islem, Yontem);
+            if (Sonuc.BosveyaNull() == false)
+                IslemLog(Sonuc, "Sonuç", Islem, Yontem);
             return Sonuc;
         }
 
