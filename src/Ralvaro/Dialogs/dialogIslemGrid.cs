@@ -165,14 +165,14 @@ namespace Ralvaro.Dialogs
 
                                             if (grid_islemler.InvokeRequired)
                                             {
-                                                // BeginInvoke does not wait, and the lambda captures
-                                                // Say itself. By the time it runs, Say may already
-                                                // point at a later row.
+                                                // BeginInvoke does not wait, so the lambda works on
+                                                // a copy of Say taken for this row.
+                                                int Sira = Say;
                                                 this.grid_islemler.BeginInvoke(new Action(() =>
                                                 {
-                                                    if (!grid_islemler.Rows[Say].Displayed)
+                                                    if (!grid_islemler.Rows[Sira].Displayed)
                                                     {
-                                                        grid_islemler.FirstDisplayedScrollingRowIndex = grid_islemler.Rows[Say].Index;
+                                                        grid_islemler.FirstDisplayedScrollingRowIndex = grid_islemler.Rows[Sira].Index;
                                                     }
                                                 }
                                                ));
@@ -204,27 +204,36 @@ namespace Ralvaro.Dialogs
                                                 // text and icon.
                                                 if (o.Gonder())
                                                 {
-                                                    Satir["sonuc_aciklama"] = "e-Posta Gönderimi başarılı!";
-                                                    Satir["islemsonuc"] = Ralvaro.Properties.Resources.checks_32;
+                                                    this.Invoke(new Action(() =>
+                                                    {
+                                                        Satir["sonuc_aciklama"] = "e-Posta Gönderimi başarılı!";
+                                                        Satir["islemsonuc"] = Ralvaro.Properties.Resources.checks_32;
+                                                    }));
                                                 }
                                             }
                                             else
                                             {
-                                                Satir["sonuc_aciklama"] = "e-Posta Yok!";
-                                                Satir["islemsonuc"] = Ralvaro.Properties.Resources.cancel;
+                                                this.Invoke(new Action(() =>
+                                                {
+                                                    Satir["sonuc_aciklama"] = "e-Posta Yok!";
+                                                    Satir["islemsonuc"] = Ralvaro.Properties.Resources.cancel;
+                                                }));
 
                                             }
                                             Application.DoEvents();
                                             // Shows progress as done/total, for example "3/10"
                                             // after the third of ten rows.
-                                            slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                            this.Invoke(new Action(() => slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString()));
                                         }
                                         catch (Exception H)
                                         {
                                             // One failing row is logged and marked, and the loop
                                             // carries on with the next row.
-                                            Satir["sonuc_aciklama"] = "Hata : "+Ralvaro.Classes.eMetods.Logla(H.Message, "Error", false);
-                                            Satir["islemsonuc"] = Ralvaro.Properties.Resources.cancel;
+                                            this.Invoke(new Action(() =>
+                                            {
+                                                Satir["sonuc_aciklama"] = "Hata : " + Ralvaro.Classes.eMetods.Logla(H.Message, "Error", false);
+                                                Satir["islemsonuc"] = Ralvaro.Properties.Resources.cancel;
+                                            }));
                                         }
 
                                     }
@@ -232,7 +241,7 @@ namespace Ralvaro.Dialogs
                                     oDialog.Goster("Mail Gönderim İşlemleri tamamlandı.!", "Dikkat", MessageBoxButtons.OK);
                                     // Setting DialogResult closes the modal dialog once every row
                                     // has been tried.
-                                    DialogResult = DialogResult.OK;
+                                    this.Invoke(new Action(() => DialogResult = DialogResult.OK));
 
                                 });
                                 Th.Start();
@@ -306,16 +315,19 @@ namespace Ralvaro.Dialogs
 
                                             // The row is marked "Kaydedildi" after each item,
                                             // whether or not a file was actually saved.
-                                            grid_islemler.Rows[Say].Cells["grid_sonucaciklama"].Value = "Kaydedildi";
-                                            grid_islemler.Rows[Say].Cells["islemsonuc"].Value = Ralvaro.Properties.Resources.nav_redo_green_32;
+                                            this.Invoke(new Action(() =>
+                                            {
+                                                grid_islemler.Rows[Say].Cells["grid_sonucaciklama"].Value = "Kaydedildi";
+                                                grid_islemler.Rows[Say].Cells["islemsonuc"].Value = Ralvaro.Properties.Resources.nav_redo_green_32;
 
-                                            slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                                slabel_kayit.Text = (++Say).ToString() + "/" + grid_islemler.Rows.Count.ToString();
+                                            }));
                                         }
 
                                         // Closes the dialog only if the whole loop finished. An
                                         // exception is logged and ends the loop, and the dialog
                                         // then stays open.
-                                        DialogResult = DialogResult.OK;
+                                        this.Invoke(new Action(() => DialogResult = DialogResult.OK));
 
                                     }
                                     catch (Exception H)
