@@ -476,9 +476,9 @@ namespace Ralvaro.Forms
             // The portal work runs on a separate thread. The UI thread stays inside this loop and
             // pumps messages so that the dialogs and the progress screen stay responsive.
             mThread = new Thread(() => thMaliyeIslemlereBasla(VDKullanici, gecisScreen, Veri));
+            ThreadIslemBitti = false;
             mThread.Start();
 
-            ThreadIslemBitti = false;
             // The loop ends only when a worker path sets ThreadIslemBitti or when ProgramKapat is
             // raised.
             while (!ThreadIslemBitti)
@@ -498,7 +498,7 @@ namespace Ralvaro.Forms
             try
             {
                 Application.DoEvents();
-                // Nothing is done when no driver could be created.
+                // Nothing is done when no driver could be created; the wait loop is then released.
                 webDriver = eMethods.BrowserHazirla(ProgramTanimlar.Tarayici);
                 if (!eMetods.IsNull(webDriver))
                     switch (ProgramTanimlar.Islem)
@@ -539,6 +539,7 @@ namespace Ralvaro.Forms
                                     }
                                 }
                             }
+                            ThreadIslemBitti = true;
                             break;
                         case eGorev.InteraktifVD:
                         case eGorev.InteraktifVDFIRMA:
@@ -565,6 +566,8 @@ namespace Ralvaro.Forms
 
                             break;
                     }
+                else
+                    ThreadIslemBitti = true;
             }
             catch (Exception exception)
             {
