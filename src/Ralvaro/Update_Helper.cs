@@ -213,6 +213,11 @@ namespace Ralvaro
                             try
                             {
                                 savePath = Path.Combine(Cozulecek_Dosya_Klosuru, ent.FileName);
+                                var hedefKlasor = Path.GetFullPath(Cozulecek_Dosya_Klosuru).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                                if (!Path.GetFullPath(savePath).StartsWith(hedefKlasor, StringComparison.OrdinalIgnoreCase))
+                                {
+                                    continue;
+                                }
                                 tempPath = eMetods.Logla($"{Path.Combine(ProgramTanimlar.Program_Temp_Dizini, Path.GetFileName(ent.FileName))}{System.Guid.NewGuid()}", "");
                                 if (File.Exists(savePath))
                                 {
@@ -227,7 +232,15 @@ namespace Ralvaro
                             }
                             catch (IOException err)
                             {
-                                NativeMethods.MoveFileEx(savePath, tempPath, MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
+                                try
+                                {
+                                    using (var geciciDosya = File.Create(tempPath))
+                                    {
+                                        ent.Extract(geciciDosya);
+                                    }
+                                    NativeMethods.MoveFileEx(tempPath, savePath, MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT | MoveFileFlags.MOVEFILE_REPLACE_EXISTING);
+                                }
+                                catch (Exception) { }
                                 eMetods.Logla(err.Message, "Error");
                             }
                         }
