@@ -527,7 +527,7 @@ namespace Ralvaro.UserControls
 
             if(tarihTip == eBeyanYonetici_TarihTipleri.YuklemeAraligi)
             { 
-                filtretarih = $"(verilmetarihi >= #{this.date_baslangic.Value.ToString("MM/dd/yyyy HH:mm:ss")}#) and (verilmetarihi <=  #{this.date_bitis.Value.ToString("MM/dd/yyyy HH:mm:ss")}# )";
+                filtretarih = $"(verilmetarihi >= #{this.date_baslangic.Value.ToString("MM/dd/yyyy HH:mm:ss")}#) and (verilmetarihi <  #{this.date_bitis.Value.Date.AddDays(1).ToString("MM/dd/yyyy HH:mm:ss")}# )";
             }
 
             // The type combo holds enum integer values and -999 stands for all types, so the
@@ -1021,7 +1021,7 @@ namespace Ralvaro.UserControls
                 using (SaveFileDialog dlg = new SaveFileDialog())
                 {
                     dlg.OverwritePrompt = true;
-                    dlg.Filter = "Excel Dosyası|*.xls";
+                    dlg.Filter = "Excel Dosyası|*.xlsx";
 
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
