@@ -36,6 +36,7 @@ namespace Ralvaro.UserControls
                 if (File.Exists(cDefterBeyan.Kullanici_Bilgileri.CiktiDosyaAdi))
                     File.Delete(cDefterBeyan.Kullanici_Bilgileri.CiktiDosyaAdi);
                 cGecisScreen gs = new cGecisScreen();
+                Exception hata = null;
                 gs.IcerikDegistir("Kayıtlar hazırlanıyor", "Bekleyiniz");
                 Application.DoEvents();
                 // The lists and records load here while the UI thread keeps painting.
@@ -43,19 +44,29 @@ namespace Ralvaro.UserControls
                 {
                     // Hands the worker thread to the waiting screen before any loading starts.
                     gs.Thread_Tanimla(Thread.CurrentThread);
-                    DataTable dt;
-                    eMetods.Doldur(cols_ralvaroKod, GelirGiderKodlari());
-                    dt = cDefterBeyan.Belge_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gider, "kod", "giderBelgeTuru");
-                    eMetods.Doldur(colb_giderBelgeTuruKodu, dt);
-                    dt = cDefterBeyan.Belge_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gelir, "kod", "gelirBelgeTuru");
-                    eMetods.Doldur(colb_gelirBelgeTuruKodu, dt);
-                    dt = cDefterBeyan.UlkeKodlariniVer("kod", "ad");
-                    eMetods.Doldur(colb_ulkeKodu, dt);
-                    dt = cDefterBeyan.AlisSatis_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gelir, "kod", "aciklama");
-                    eMetods.Doldur(cols_satisTuruKodu, dt);
-                    dt = cDefterBeyan.AlisSatis_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gider, "kod", "ad");
-                    eMetods.Doldur(cols_alisTuruKodu, dt);
-                    Dosyadaki_Verileri_Al();
+                    try
+                    {
+                        var kodlar = GelirGiderKodlari();
+                        DataTable dtGider = cDefterBeyan.Belge_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gider, "kod", "giderBelgeTuru");
+                        DataTable dtGelir = cDefterBeyan.Belge_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gelir, "kod", "gelirBelgeTuru");
+                        DataTable dtUlke = cDefterBeyan.UlkeKodlariniVer("kod", "ad");
+                        DataTable dtSatis = cDefterBeyan.AlisSatis_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gelir, "kod", "aciklama");
+                        DataTable dtAlis = cDefterBeyan.AlisSatis_Turleri_Ver(clsDefterBeyan.Defter_Islemi.Gider, "kod", "ad");
+                        this.Invoke((MethodInvoker)delegate
+                        {
+                            eMetods.Doldur(cols_ralvaroKod, kodlar);
+                            eMetods.Doldur(colb_giderBelgeTuruKodu, dtGider);
+                            eMetods.Doldur(colb_gelirBelgeTuruKodu, dtGelir);
+                            eMetods.Doldur(colb_ulkeKodu, dtUlke);
+                            eMetods.Doldur(cols_satisTuruKodu, dtSatis);
+                            eMetods.Doldur(cols_alisTuruKodu, dtAlis);
+                        });
+                        Dosyadaki_Verileri_Al();
+                    }
+                    catch (Exception exThread)
+                    {
+                        hata = exThread;
+                    }
                 });
                 th.IsBackground = false;
                 th.Start();
@@ -65,6 +76,8 @@ namespace Ralvaro.UserControls
                 {
                     System.Windows.Forms.Application.DoEvents();
                 }
+                if (hata != null)
+                    throw hata;
                 // Turned off so only the designer-defined columns are shown when Veriler is bound.
                 grid_DefterBeyan.AutoGenerateColumns = false;
                 grid_DefterBeyan.DataSource = Veriler;
