@@ -122,7 +122,7 @@ namespace Ralvaro.UserControls
                 using (SaveFileDialog sf = new SaveFileDialog())
                 {
                     sf.OverwritePrompt = true;
-                    sf.Filter = "Excel Dosyası|*.xls";
+                    sf.Filter = "Excel Dosyası|*.xlsx";
                     if (sf.ShowDialog() == DialogResult.OK)
                     {
                         // EPPlus opens an existing file named in the FileInfo and adds to that
