@@ -143,8 +143,8 @@ namespace Ralvaro.UserControls
                                     // Gideri kaydet
                                     clsDefterBeyan.giderBelgeleri belge = new clsDefterBeyan.giderBelgeleri();
                                     //Otomatik Belge Ayarları Bilin
-                                    belge.belgeTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd hh:mm:ss"));
-                                    belge.kayitTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd hh:mm:ss"));
+                                    belge.belgeTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd HH:mm:ss"));
+                                    belge.kayitTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd HH:mm:ss"));
                                     if (!eMetods.BosveyaNull(eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeSeriNo))))
                                     {
                                         belge.belgeSeriNo = eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeSeriNo));
@@ -336,10 +336,9 @@ namespace Ralvaro.UserControls
                                                     // giderKayitTuruKodu is "4", "5" or "6", and the
                                                     // sub-type is not in this list is donemsellik set to
                                                     // false; in every other case it keeps whatever
-                                                    // default the giderDto gives it. Some entries carry
-                                                    // a trailing tab, so a cell holding just "86" does
-                                                    // not match "86\t" and does not count as listed.
-                                                    if (eMetods.In(kayitlar.giderKayitTuruKodu, "4", "5", "6") && !eMetods.In(kayitlar.giderKayitAltTuruKodu, "111", "112", "113", "114", "147", "166", "172", "174", "190", "185", "187", "189", "192", "193", "205", "217", "224", "225", "228", "232", "86\t", "98\t", "279", "284", "152", "154", "155", "159", "262", "170", "200", "218", "220", "221", "234", "240", "238", "239", "163", "138", "139", "197", "198", "146", "175", "230", "64\t", "65\t", "68\t", "70\t", "73\t", "77\t", "78\t", "264", "280"))
+                                                    // default the giderDto gives it. Entries are
+                                                    // compared as exact strings.
+                                                    if (eMetods.In(kayitlar.giderKayitTuruKodu, "4", "5", "6") && !eMetods.In(kayitlar.giderKayitAltTuruKodu, "111", "112", "113", "114", "147", "166", "172", "174", "190", "185", "187", "189", "192", "193", "205", "217", "224", "225", "228", "232", "86", "98", "279", "284", "152", "154", "155", "159", "262", "170", "200", "218", "220", "221", "234", "240", "238", "239", "163", "138", "139", "197", "198", "146", "175", "230", "64", "65", "68", "70", "73", "77", "78", "264", "280"))
                                                     {
                                                         kayitlar.donemsellik = false;
                                                     }
@@ -380,9 +379,9 @@ namespace Ralvaro.UserControls
                                         {
                                             kayitlar.hesaplamaYontemiKodu = eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, kayitIndex, cols_hesaplamaYontemiKodu));
                                         }
-                                        if (!eMetods.IsNull(eMetods.GetRowCellValue(grid_DefterBeyan, z, cols_iktisadiKiymetKodu)))
+                                        if (!eMetods.IsNull(eMetods.GetRowCellValue(grid_DefterBeyan, kayitIndex, cols_iktisadiKiymetKodu)))
                                         {
-                                            kayitlar.iktisadiKiymetKodu = eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, z, cols_iktisadiKiymetKodu));
+                                            kayitlar.iktisadiKiymetKodu = eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, kayitIndex, cols_iktisadiKiymetKodu));
                                         }
 
                                         if (!eMetods.IsNull(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_iade)))
@@ -578,8 +577,8 @@ namespace Ralvaro.UserControls
                                     // Geliri kaydet
                                     clsDefterBeyan.gelirBelgeleri belge = new clsDefterBeyan.gelirBelgeleri();
                                     //Otomatik Belge Ayarları Bilin
-                                    belge.belgeTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd hh:mm:ss"));
-                                    belge.kayitTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd hh:mm:ss"));
+                                    belge.belgeTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd HH:mm:ss"));
+                                    belge.kayitTarihi = eMetods.toStr(Convert.ToDateTime(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeTarihi)).ToString("yyyy-MM-dd HH:mm:ss"));
                                     if (!eMetods.BosveyaNull(eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeSeriNo))))
                                     {
                                         belge.belgeSeriNo = eMetods.toStr(eMetods.GetRowCellValue(grid_DefterBeyan, z, colb_belgeSeriNo));
