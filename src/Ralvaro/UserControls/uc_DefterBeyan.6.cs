@@ -16,22 +16,32 @@ namespace Ralvaro.UserControls
 
         private void kayıtlarıGönderToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Forms.cGecisScreen oBekleme = null;
             try
             {
                 // The waiting notice is shown before sending and closed after sending finishes on
                 // the same path.
-                Forms.cGecisScreen oBekleme = new Forms.cGecisScreen();
+                // Both send buttons stay off until this send ends, so it cannot start again
+                // inside itself.
+                toolStripButton2.Enabled = kayıtlarıGönderToolStripMenuItem.Enabled = false;
+                oBekleme = new Forms.cGecisScreen();
                 oBekleme.IcerikDegistir("Kayıtlar gönderiliyor.", "Bekleyiniz");
 
                 Kayitlari_Gonder(clsDefterBeyan.Gonderim_Defter_Tur.Standart);
-
-                oBekleme.EkraniKapat();
             }
             catch (Exception excp)
             {
                 // Failures are logged by message only and not rethrown, so the menu action ends
                 // quietly.
                 Classes.eMetods.Logla(excp.Message);
+            }
+            finally
+            {
+                toolStripButton2.Enabled = kayıtlarıGönderToolStripMenuItem.Enabled = true;
+                if (oBekleme != null)
+                {
+                    oBekleme.EkraniKapat();
+                }
             }
         }
 
