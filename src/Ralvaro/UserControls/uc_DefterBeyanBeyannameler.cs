@@ -176,9 +176,9 @@ namespace Ralvaro.UserControls
                                     Beyanname_Bilgileri.VergiNo = eMetods.toStr(_xml.genel.mukellef.vergiNo);
 
                                     // For the plastic bag levy, the identity number replaces the
-                                    // tax number set just above whenever it is not an empty
-                                    // string. Otherwise the tax number stays.
-                                    Beyanname_Bilgileri.VergiNo = _xml.genel.mukellef.tcKimlikNo == string.Empty ? _xml.genel.mukellef.vergiNo : _xml.genel.mukellef.tcKimlikNo;
+                                    // tax number set just above whenever it is present and not
+                                    // empty. Otherwise the tax number stays.
+                                    Beyanname_Bilgileri.VergiNo = String.IsNullOrEmpty(_xml.genel.mukellef.tcKimlikNo) ? _xml.genel.mukellef.vergiNo : _xml.genel.mukellef.tcKimlikNo;
 
                                     Beyanname_Bilgileri.Ay = eMetods.toStr(_xml.genel.idari.donem.ay);
                                     Beyanname_Bilgileri.Ay = eMetods.toStr(_xml.genel.idari.donem.ay);
@@ -198,7 +198,7 @@ namespace Ralvaro.UserControls
                     bilgi.Add(Beyanname_Bilgileri);
                     // The grid is bound to a one-item list, so it shows exactly one row per loaded
                     // file. The columns come from the designer, matched by DataPropertyName.
-                    grid_DefterBeyan.DataSource = new List<Aktif_Beyanname_Bilgileri> { Beyanname_Bilgileri };
+                    grid_DefterBeyan.DataSource = new BindingList<Aktif_Beyanname_Bilgileri> { Beyanname_Bilgileri };
 
 
                 }
@@ -280,7 +280,7 @@ namespace Ralvaro.UserControls
                 using (SaveFileDialog save = new SaveFileDialog())
                 {
                     save.OverwritePrompt = true;
-                    save.Filter = "Excel Dosyası|*.xls";
+                    save.Filter = "Excel Dosyası|*.xlsx";
 
                     if (save.ShowDialog() == DialogResult.OK)
                     {
@@ -355,6 +355,8 @@ namespace Ralvaro.UserControls
                 string _Sonuc = "";
                 Thread TH = new Thread(() =>
                 {
+                    try
+                    {
                     // The waiting screen is given the worker thread so it can track it.
                     Gecis.Thread_Tanimla(Thread.CurrentThread);
                     if (!eMetods.IsNull(cDefterBeyan))
@@ -516,11 +518,13 @@ namespace Ralvaro.UserControls
                                                 _muhtasarTemp.ozel.ekler.istihdaminTesvikineIliskinBildirim.istihdamTesvikMaddeler.istihdamTesvikMadde.tesvik4447SKMd20Kapsaminda = "0";
                                                 _muhtasarTemp.ozel.ekler.istihdaminTesvikineIliskinBildirim.istihdamTesvikTutarBilgisi = new MuhtasarOzel.istihdamTesvikTutarBilgisi();
                                                 _muhtasarTemp.ozel.ekler.istihdaminTesvikineIliskinBildirim.istihdamTesvikTutarBilgisi.istihdamTesvikTutarBilgileri = new List<MuhtasarOzel.istihdamTesvikTutarBilgileri>();
-                                                // This block also resets the foreign revenue list
-                                                // inside yurtDisiIsletmeIndirimBildirimi, which the
-                                                // block above guarantees exists.
-                                                _muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri = new MuhtasarOzel.Ekler.YurtDisiIsletmeIndirimBildirimi.IndirimKapsamindaHasilatBilgileri();
-                                                _muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri.hasilatBilgisi = new List<object>();
+                                                // This block also creates the foreign revenue list
+                                                // inside yurtDisiIsletmeIndirimBildirimi when it is
+                                                // missing; the block above guarantees the parent exists.
+                                                if (eMetods.IsNull(_muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri))
+                                                    _muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri = new MuhtasarOzel.Ekler.YurtDisiIsletmeIndirimBildirimi.IndirimKapsamindaHasilatBilgileri();
+                                                if (eMetods.IsNull(_muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri.hasilatBilgisi))
+                                                    _muhtasarTemp.ozel.ekler.yurtDisiIsletmeIndirimBildirimi.indirimKapsamindaHasilatBilgileri.hasilatBilgisi = new List<object>();
                                             }
                                             // Ücret İlan Dolduruluyor
                                             if (eMetods.IsNull(_muhtasarTemp.ozel.ekler.gvkGecici80KapsamindaListe))
@@ -786,6 +790,11 @@ namespace Ralvaro.UserControls
                             cDefterBeyan.Servisten_Cikis_Yap();
 
                         }
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        eMetods.Logla(ex.Message, "Error-Beyanname_Gonder()");
                     }
                 });
                 // The send runs on a foreground worker thread. The loop below pumps UI messages
