@@ -134,7 +134,7 @@ namespace Ralvaro
                         try
                         {
                             if (File.Exists(Path.Combine(Dizin, entry.FileName)))//file already exists and we need to replace it
-                                NativeMethods.MoveFileEx(Path.Combine(Dizin, entry.FileName), eMetods.Logla(Path.Combine(ProgramTanimlar.Program_Temp_Dizini, Path.GetFileName(entry.FileName)) + Guid.NewGuid(), "", false), MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
+                                File.Move(Path.Combine(Dizin, entry.FileName), eMetods.Logla(Path.Combine(ProgramTanimlar.Program_Temp_Dizini, Path.GetFileName(entry.FileName)) + Guid.NewGuid(), "", false));
 
                             // entry is an extracted file
                             entry.Extract(Dizin, ExtractExistingFileAction.OverwriteSilently);
@@ -143,6 +143,8 @@ namespace Ralvaro
                         {
                             eMetods.Logla(ioe.Message, "IO Error", false);
                             NativeMethods.MoveFileEx(Path.Combine(Dizin, entry.FileName), null, MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
+                            entry.Extract(ProgramTanimlar.Program_Temp_Dizini, ExtractExistingFileAction.OverwriteSilently);
+                            NativeMethods.MoveFileEx(Path.Combine(ProgramTanimlar.Program_Temp_Dizini, entry.FileName), Path.Combine(Dizin, entry.FileName), MoveFileFlags.MOVEFILE_DELAY_UNTIL_REBOOT);
                         }
                     }
                 }
@@ -387,8 +389,8 @@ namespace Ralvaro
                     webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
                     webClient.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(client_DownloadFileCompleted);
 
-                    webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
                     IndirmeTamam = false;
+                    webClient.DownloadFileAsync(new Uri(DosyaLinki), KayitYeri);
                     screen.IcerikDegistir(string.Format("Gerekli Dosyalar İndiriliyor!\n {0} \n Bekleyiniz...", _DosyaAdi), "Dosya Indiriliyor!");
                     while (!IndirmeTamam)
                     {// yavas yavas guncelle sonrasinda program acilacak!
