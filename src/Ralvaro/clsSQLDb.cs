@@ -18,6 +18,8 @@ namespace Ralvaro
         {
             if (!disposed)
             {
+                if (disposing)
+                    sConnection?.Dispose();
             }
             disposed = true;
         }
@@ -241,6 +243,7 @@ namespace Ralvaro
             catch (Exception err)
             {
                 eMetods.Logla(err.Message, Sorgu);
+                return false;
             }
             return true;
         }
@@ -264,6 +267,7 @@ namespace Ralvaro
             catch (Exception err)
             {
                 eMetods.Logla(err.Message, Sorgu);
+                return false;
             }
             return true;
         }
