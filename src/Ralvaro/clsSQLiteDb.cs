@@ -48,7 +48,7 @@ namespace Ralvaro
             }
             catch (Exception err)
             {
-                eMetods.Logla($"HATA*** clsSQLiteDb.SQLBaglantiKapat Bağlantısı sağlanamadı! \n {DBSQLite.ConnectionString}\nUyarı: \n{err.Message}", "");
+                eMetods.Logla($"HATA*** clsSQLiteDb.SQLBaglantiKapat Bağlantısı sağlanamadı! \n {DBSQLite?.ConnectionString}\nUyarı: \n{err.Message}", "");
             }
         }
 
@@ -152,6 +152,7 @@ namespace Ralvaro
             catch (Exception err)
             {
                 eMetods.Logla(err.Message, Sorgu);
+                return false;
             }
             return true;
         }
@@ -163,7 +164,8 @@ namespace Ralvaro
                 var cmd = DBSQLite.CreateCommand();
                 cmd.Connection = DBSQLite;
                 cmd.CommandText = Sorgu;
-                cmd.Parameters.AddRange(Parametreler.ToArray());
+                foreach (var p in Parametreler)
+                    cmd.Parameters.AddWithValue(p.ParameterName, p.Value);
                 cmd.ExecuteNonQuery();
                 if (Beklet)
                     Thread.Sleep(500);
@@ -171,6 +173,7 @@ namespace Ralvaro
             catch (Exception err)
             {
                 eMetods.Logla(err.Message, Sorgu);
+                return false;
             }
             return true;
         }
