@@ -597,8 +597,8 @@ namespace Ralvaro.Forms
                     ThreadIslemBitti = true;
                 });
 
-                mThread.Start();
                 ThreadIslemBitti = false;
+                mThread.Start();
                 while (!ThreadIslemBitti)
                 {
                     if (ProgramTanimlar.ProgramKapat)
@@ -1170,8 +1170,8 @@ namespace Ralvaro.Forms
                 SGKIslemlereBasla(SGKKullanici, gecisScreen);
             });
 
-            mThread.Start();
             ThreadIslemBitti = false;
+            mThread.Start();
             while (!ThreadIslemBitti)
             {
                 if (ProgramTanimlar.ProgramKapat)

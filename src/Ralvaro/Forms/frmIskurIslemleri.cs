@@ -420,8 +420,8 @@ namespace Ralvaro.Forms
             cGecisScreen gecisScreen = new cGecisScreen(this, ProgramTanimlar.Islem);
             gecisScreen.Show();
             mThread = new Thread(() => IsKurIslemleriBasla(IskurBilgiler, gecisScreen));
-            mThread.Start();
             ThreadIslemBitti = false;
+            mThread.Start();
             while (ThreadIslemBitti == false)
             {
                 if (ProgramTanimlar.ProgramKapat)
