@@ -58,10 +58,9 @@ namespace Ralvaro
                     {
                     }
                 }
-                // Only an exact empty string triggers the "001" default; a null left by both
-                // environment-variable lookups skips this block, so TerminalNo can stay null and
-                // the file names below end in a bare dot.
-                if (ProgramTanimlar.TerminalNo == "")
+                // An empty terminal number, or a null left by both environment-variable lookups,
+                // gets the "001" default.
+                if (string.IsNullOrEmpty(ProgramTanimlar.TerminalNo))
                 {
                     // Writing a Machine-level environment variable needs administrator rights; if
                     // it throws, the outer catch logs the error and the rest of startup, including
