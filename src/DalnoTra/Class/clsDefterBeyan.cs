@@ -303,14 +303,14 @@ namespace DalnoTra.Class
                     gecisScreen.Show();
                     // The driver is created only once and then reused by later calls.
                     if (webDriver == null) webDriver = eMethods.BrowserHazirla(ProgramTanimlar.Tarayici);
-                    var asd = new Thread(() =>
+                    var ThreadCiktilar = new Thread(() =>
                     {
                         gecisScreen.Thread_Tanimla(Thread.CurrentThread);
                         Defter_Beyan_Sitesine_Gir(gecisScreen);
                     })
                     { IsBackground = false };
-                    asd.Start();
-                    while (asd.IsAlive) { Application.DoEvents(); }
+                    ThreadCiktilar.Start();
+                    while (ThreadCiktilar.IsAlive) { Application.DoEvents(); }
                     gecisScreen.EkraniKapat();
                 }
             }
@@ -339,7 +339,7 @@ namespace DalnoTra.Class
                     {
                         var gecisScreen = new cGecisScreen(CagiranFormAdi, ProgramTanimlar.Islem);
                         gecisScreen.Show();
-                        var asd = new Thread(
+                        var ThreadCiktilar = new Thread(
                             () =>
                             {
                                 gecisScreen.Thread_Tanimla(Thread.CurrentThread);
@@ -394,8 +394,8 @@ namespace DalnoTra.Class
                                 }
                             })
                         { IsBackground = false };
-                        asd.Start();
-                        while (asd.IsAlive) { Application.DoEvents(); }
+                        ThreadCiktilar.Start();
+                        while (ThreadCiktilar.IsAlive) { Application.DoEvents(); }
                         gecisScreen.EkraniKapat();
                         // Always logs out silently once the worker ends, whether or not a key was
                         // created.
@@ -554,8 +554,8 @@ namespace DalnoTra.Class
                     Username = Kullanici_Bilgileri.SMMM_Portal_KullaniciKodu,
                     Password = Kullanici_Bilgileri.SMMM_Portal_Parola
                 };
-                var asd = eMethods.JsonaCevir(Portala_Login_Giris);
-                Veri = Rest.Servise_Gonder($"{servisUrl}/rs/auth/login", asd, clsRest.Method.Post, clsRest.Veri_Cikti_Tipi.Json);
+                var VeriJson = eMethods.JsonaCevir(Portala_Login_Giris);
+                Veri = Rest.Servise_Gonder($"{servisUrl}/rs/auth/login", VeriJson, clsRest.Method.Post, clsRest.Veri_Cikti_Tipi.Json);
                 Portal_Gelen_Sonuc = eMethods.JsondanCevir<Portal_Captcha_Model>(JsonCikti.FromJson(Veri).Deger);
                 if (!string.IsNullOrEmpty(Portal_Gelen_Sonuc?.HataMesaji))
                 {
@@ -621,14 +621,14 @@ namespace DalnoTra.Class
                     loginType = "API"
                 };
 
-                var asd = JsonConvert.SerializeObject(Json_Login_Stream);
+                var veriJson = JsonConvert.SerializeObject(Json_Login_Stream);
                 var Veri = "";
                 // With no Token, a full API-key login is made. With a Token and a tax or identity
                 // number, the session is switched to that taxpayer instead. If neither holds, Veri
                 // stays empty and is parsed as it is.
                 if (eMetods.BosveyaNull(Token))
                 {
-                    Veri = Rest.Servise_Gonder($"{servisUrl}/rs/auth/authorizewith", asd, clsRest.Method.Post,
+                    Veri = Rest.Servise_Gonder($"{servisUrl}/rs/auth/authorizewith", veriJson, clsRest.Method.Post,
                         clsRest.Veri_Cikti_Tipi.Json,
                         eToken);
                 }
@@ -688,12 +688,12 @@ namespace DalnoTra.Class
                 var OturumTarih = ini.OkuString("DefterBeyan", "Tarih");
                 if (!eMetods.BosveyaNull(OturumTarih))
                 {
-                    if (DateTime.TryParse(OturumTarih, out DateTime asd))
+                    if (DateTime.TryParse(OturumTarih, out DateTime OturumZamani))
                     {
                         // The stored time is compared against now through the Minutes component of
                         // the difference. When it exceeds 10, the saved session is left alone and
                         // false is returned.
-                        if (asd.Subtract(DateTime.Now).Minutes > 10)
+                        if (OturumZamani.Subtract(DateTime.Now).Minutes > 10)
                         {
                             return false;
                         }
