@@ -1244,12 +1244,12 @@ namespace DalnoTra.f_UserControls
                     BeyannameleriFiltrele();
                     // Filtering first resets the view. Then GriddeArama marks matches in the
                     // isaret column, and only marked rows are shown.
-                    string sss = txt_griddeara.Text;
-                    if (sss == string.Empty)
+                    string AranacakKarkater = txt_griddeara.Text;
+                    if (AranacakKarkater == string.Empty)
                         BeyannameleriFiltrele();
                     else
                     {
-                        eMetods.GriddeArama(grid_beyannameler, "isaret", sss);
+                        eMetods.GriddeArama(grid_beyannameler, "isaret", AranacakKarkater);
                         // The literal 'true' is compared against the bool isaret column, so only
                         // rows marked by the search stay visible.
                         BeyannameleriFiltrele(" AND (isaret = 'true')");

@@ -511,7 +511,6 @@ namespace Ralvaro.Classes
 							catch (Exception) { }
 							ieOptions.IgnoreZoomLevel = true;
 							ieOptions.InitialBrowserUrl = "about:blank";
-							var aa = ieOptions.ToCapabilities();
 							ieOptions.EnablePersistentHover = true;
 							ieOptions.EnableNativeEvents = false;
 

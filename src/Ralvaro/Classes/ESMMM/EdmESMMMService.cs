@@ -83,7 +83,7 @@ namespace Ralvaro.Classes.ESMMM
         private void KayitlariGonder(eSMMMKayit Kayit)
         {
 
-            var ii = new SMM
+            var Makbuz = new SMM
             {
                 HEADER =
                         new SMMHEADER
@@ -118,7 +118,7 @@ namespace Ralvaro.Classes.ESMMM
                 },
                 SMM = new[]
                 {
-                    ii
+                    Makbuz
                 },
                 SMM_CONTENT_TYPE = SMM_CONTENT_TYPE.XML
             };
