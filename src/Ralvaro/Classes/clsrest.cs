@@ -86,10 +86,10 @@ namespace Ralvaro.Classes
                 
 
                 using (WebResponse Response = Request.GetResponse())
-                using (Stream posrRequest = Response.GetResponseStream())
+                using (Stream posrResponse = Response.GetResponseStream())
                 {
                     MemoryStream Bellek = new MemoryStream();
-                    posrRequest.CopyTo(Bellek);
+                    posrResponse.CopyTo(Bellek);
                     Bellek.Position = 0;
                     Bitmap img = new Bitmap(Bellek);
                     return img;
@@ -167,7 +167,7 @@ namespace Ralvaro.Classes
                 byte[] lbBuffer = new byte[1024];
                 StringBuilder lsResponse = new StringBuilder();
                 WebResponse poResponse = null; ;
-                Stream posrRequest1 = null;
+                Stream posrHataResponse = null;
                 try
                 {
                     poResponse = Request.GetResponse();
@@ -175,20 +175,20 @@ namespace Ralvaro.Classes
                 catch (WebException Ee)
                 {
                     eMetods.Logla(Ee.Message, "Error-Response", false);
-                    posrRequest1 = Ee.Response.GetResponseStream();
+                    posrHataResponse = Ee.Response.GetResponseStream();
 
                     string Dn = null;
                     return Dn;
                 }
                 
-                using (var posrRequest = ((!posrRequest1.IsNull()) ? posrRequest1 : poResponse.GetResponseStream()))
+                using (var posrResponse = ((!posrHataResponse.IsNull()) ? posrHataResponse : poResponse.GetResponseStream()))
                 {
                     bool Dongu = true;
                     Decoder Cozucu = Encoding.UTF8.GetDecoder();
                     char[] lcBuffer = new char[Encoding.UTF8.GetMaxCharCount(1024)];
                     while (Dongu)
                     {
-                        int byteRead = posrRequest.Read(lbBuffer, 0, 1024);
+                        int byteRead = posrResponse.Read(lbBuffer, 0, 1024);
 
                         if (byteRead > 0)
                         {
