@@ -185,10 +185,10 @@ namespace Ralvaro.Classes
                 {
                     bool Dongu = true;
                     Decoder Cozucu = Encoding.UTF8.GetDecoder();
-                    char[] lcBuffer = new char[Encoding.UTF8.GetMaxCharCount(1024)];
+                    char[] lcBuffer = new char[Encoding.UTF8.GetMaxCharCount(lbBuffer.Length)];
                     while (Dongu)
                     {
-                        int byteRead = posrResponse.Read(lbBuffer, 0, 1024);
+                        int byteRead = posrResponse.Read(lbBuffer, 0, lbBuffer.Length);
 
                         if (byteRead > 0)
                         {
