@@ -209,5 +209,26 @@ namespace Ralvaro.Tests
             Assert.Equal(muh, satirlar[1]["beyanyol"]);
             Assert.Equal(DBNull.Value, satirlar[1]["tahakkukyol"]);
         }
+
+        [Fact]
+        public void IslemeBasla_TarayiciAcilamazsaBeklemeBiter()
+        {
+            // IE's driver is not here, so no driver is made; the wait for the worker must end.
+            ProgramTanimlar.Tarayici = browserSecenekleri.Ie;
+            ProgramTanimlar.Islem = eGorev.VergiLevhasiIndir;
+            try { EkrandaCalistir(() => MaliyeFormu().IslemeBasla()); }
+            catch
+            {
+                // Releases a wait that never ended, so the test run can still finish.
+                ProgramTanimlar.ProgramKapat = true;
+                Thread.Sleep(1000);
+                throw;
+            }
+            finally
+            {
+                ProgramTanimlar.ProgramKapat = false;
+                ProgramTanimlar.Tarayici = browserSecenekleri.Chrome;
+            }
+        }
     }
 }
