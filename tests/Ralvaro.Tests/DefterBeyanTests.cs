@@ -50,7 +50,7 @@ namespace Ralvaro.Tests
         private static object Oku(object nesne, string ad)
         {
             var t = nesne.GetType();
-            return (object)t.GetField(ad, Ozel)?.GetValue(nesne) ?? t.GetProperty(ad, Ozel).GetValue(nesne);
+            return t.GetField(ad, Ozel)?.GetValue(nesne) ?? t.GetProperty(ad, Ozel).GetValue(nesne);
         }
 
         private const string Defter =
