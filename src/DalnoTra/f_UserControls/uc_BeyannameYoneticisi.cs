@@ -559,7 +559,7 @@ namespace DalnoTra.f_UserControls
             if (TarihTuru == eBeyanYonetici_TarihTipleri.VergilendirmeDonemi)
                 filtre = string.Format("(donem >= #{0}#) and (donem <=  #{1}# )", date_baslangic.Value.ToString("MM/dd/yyyy HH:mm:ss"), date_bitis.Value.ToString("MM/dd/yyyy HH:mm:ss"));
             if (TarihTuru == eBeyanYonetici_TarihTipleri.YuklemeAraligi)
-                filtre = string.Format("(verilmetarihi >= #{0}#) and (verilmetarihi <=  #{1}# )", date_baslangic.Value.ToString("MM/dd/yyyy HH:mm:ss"), date_bitis.Value.ToString("MM/dd/yyyy HH:mm:ss"));
+                filtre = string.Format("(verilmetarihi >= #{0}#) and (verilmetarihi <  #{1}# )", date_baslangic.Value.ToString("MM/dd/yyyy HH:mm:ss"), date_bitis.Value.Date.AddDays(1).ToString("MM/dd/yyyy HH:mm:ss"));
 
             // The type filter compares against the enum's integer value, because the beyannametip
             // column is typed int. "Tumu" adds no condition.
@@ -1004,7 +1004,7 @@ namespace DalnoTra.f_UserControls
                 using (SaveFileDialog dSave = new SaveFileDialog())
                 {
                     dSave.OverwritePrompt = true;
-                    dSave.Filter = "Excel Dosyası|*.xls";
+                    dSave.Filter = "Excel Dosyası|*.xlsx";
                     if (dSave.ShowDialog() == DialogResult.OK)
                     {
                         // An existing file is deleted first because ExcelPackage opens an existing

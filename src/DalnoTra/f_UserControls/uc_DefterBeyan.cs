@@ -846,7 +846,7 @@ namespace DalnoTra.f_UserControls
 				using ( SaveFileDialog sfdlg = new SaveFileDialog ( ) )
 				{
 					sfdlg.OverwritePrompt = true ;
-					sfdlg.Filter = "Excel Dosyası|*.xls" ;
+					sfdlg.Filter = "Excel Dosyası|*.xlsx" ;
 					if ( sfdlg.ShowDialog ( ) == DialogResult.OK )
 					{
 						// The old file is deleted first so that EPPlus starts a new package

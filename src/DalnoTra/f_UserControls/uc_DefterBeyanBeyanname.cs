@@ -289,7 +289,7 @@ namespace DalnoTra.f_UserControls
                 using (SaveFileDialog sfd = new SaveFileDialog())
                 {
                     sfd.OverwritePrompt = true;
-                    sfd.Filter = "Excel Dosyası|*.xls";
+                    sfd.Filter = "Excel Dosyası|*.xlsx";
 
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
