@@ -215,7 +215,7 @@ namespace DalnoTra
                 #endregion
 
                 #region Versiyon Dosyasini Indir
-                new Update_Helper("http://www.updates.example/download/app/Version_Yeni.txt", Update_Ini_Dosyasi,Dosya_Tipi.Dosya);
+                new Update_Helper("https://www.updates.example/download/app/Version_Yeni.txt", Update_Ini_Dosyasi,Dosya_Tipi.Dosya);
                 #endregion
 
                 #region Versiyon dosyasini Oku.

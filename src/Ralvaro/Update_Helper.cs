@@ -41,7 +41,7 @@ namespace Ralvaro
             try
             {
                 EskiDosyalariSil();
-                var UpdateInterval = new Update_Helper("http://download.example/app/Version_Yeni.txt", Ana_Ini_Dosyasi);
+                var UpdateInterval = new Update_Helper("https://download.example/app/Version_Yeni.txt", Ana_Ini_Dosyasi);
                 Guncelleme_Ini_Dosyasini_Oku(Ana_Ini_Dosyasi);
             }
             catch (Exception err)

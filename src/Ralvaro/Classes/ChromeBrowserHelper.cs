@@ -54,7 +54,7 @@ namespace Ralvaro.Classes
 
         private static BrowserVersionUpdate DownloadJsonTextToAsModel()
         {
-            return DownloadHelper.DownloadData("http://downloads.example/driverint/chromeversion.json").JsondanCevir<BrowserVersionUpdate>();
+            return DownloadHelper.DownloadData("https://downloads.example/driverint/chromeversion.json").JsondanCevir<BrowserVersionUpdate>();
         }
 
         public static async Task<string> ChromeVersionCheckAndDownload(string Directory, bool OverrideFile = false)

@@ -144,7 +144,7 @@ namespace Ralvaro.Classes
         public static string Ay = "";
         public static string IstirahatSorgulamaKod = "//tr[not(@class)]/td[@class=\"labelsmall9\"]";
         public static string SQLConstr = string.Empty;
-        public static string ProgramWEBdizini = "http://indir.vendor.example/app/";
+        public static string ProgramWEBdizini = "https://indir.vendor.example/app/";
         public static CagiranProgram CagiranProgram = CagiranProgram.RalvaroSQL;
         public static FirmaBilgileri FirmaBilgileri = null;
         /// <summary>
