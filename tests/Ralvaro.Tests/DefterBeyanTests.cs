@@ -184,11 +184,11 @@ namespace Ralvaro.Tests
         {
             ProgramTanimlar.AlanTanimlar = new Alan_Tanimlari { apiKey = "k", apiSecretKey = "s" };
             var r = TekIstek(c => c.SabitKiymetTaslaklariGetir("{'attributes':{} , 'pagingContext':{}}"),
-                "{\"resultContainer\":{\"resultList\":[{\"sabitKiymetId\":\"S9\",\"ad\":\"Masa\"}]}}");
+                "{\"resultContainer\":{\"resultList\":[{\"sabitKiymetId\":\"S9\",\"ad\":\"Masa\",\"ocak\":208.33}]}}");
             Assert.Equal("/rs/api/sabitkiymet/taslaksearch", r.yol);
             Assert.Equal("{\"attributes\":{},\"pagingContext\":{}}", r.govde);
             var kayit = eMethods.JsondanCevir<DefterBeyan_Portal_SabitKiymet>(r.sonuc).Sonuc.Kayitlar.Single();
-            Assert.Equal(("S9", "Masa"), (kayit.SabitKiymetId, kayit.Ad));
+            Assert.Equal(("S9", "Masa", 208.33m), (kayit.SabitKiymetId, kayit.Ad, kayit.Ocak));
         }
 
         [Fact]

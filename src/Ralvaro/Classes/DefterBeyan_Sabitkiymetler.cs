@@ -91,46 +91,43 @@ namespace Ralvaro.Classes
         [JsonProperty("defter")]
         public string Defter { get; set; }
 
-        /// <summary>
-        /// Month fields are long, so a fractional monthly value in the JSON fails to convert.
-        /// </summary>
         [JsonProperty("yil")]
         public long Yil { get; set; }
 
         [JsonProperty("ocak")]
-        public long Ocak { get; set; }
+        public decimal Ocak { get; set; }
 
         [JsonProperty("subat")]
-        public long Subat { get; set; }
+        public decimal Subat { get; set; }
 
         [JsonProperty("mart")]
-        public long Mart { get; set; }
+        public decimal Mart { get; set; }
 
         [JsonProperty("nisan")]
-        public long Nisan { get; set; }
+        public decimal Nisan { get; set; }
 
         [JsonProperty("mayis")]
-        public long Mayis { get; set; }
+        public decimal Mayis { get; set; }
 
         [JsonProperty("haziran")]
-        public long Haziran { get; set; }
+        public decimal Haziran { get; set; }
 
         [JsonProperty("temmuz")]
-        public long Temmuz { get; set; }
+        public decimal Temmuz { get; set; }
 
         [JsonProperty("agustos")]
-        public long Agustos { get; set; }
+        public decimal Agustos { get; set; }
 
         [JsonProperty("eylul")]
-        public long Eylul { get; set; }
+        public decimal Eylul { get; set; }
 
         [JsonProperty("ekim")]
-        public long Ekim { get; set; }
+        public decimal Ekim { get; set; }
 
         [JsonProperty("kasim")]
-        public long Kasim { get; set; }
+        public decimal Kasim { get; set; }
 
         [JsonProperty("aralik")]
-        public long Aralik { get; set; }
+        public decimal Aralik { get; set; }
     }
 }
