@@ -200,6 +200,7 @@ namespace Ralvaro.Tests
                         using (var sr = new StreamReader(ctx.Request.InputStream, Encoding.UTF8)) istekler.Add(sr.ReadToEnd());
                         var b = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + govde + "</s:Body></s:Envelope>");
                         ctx.Response.ContentType = "text/xml; charset=utf-8";
+                        if (govde.StartsWith("<s:Fault")) ctx.Response.StatusCode = 500;
                         // Mono's WCF client at times waits forever for an answer on a kept-alive connection.
                         ctx.Response.KeepAlive = false;
                         ctx.Response.OutputStream.Write(b, 0, b.Length);
@@ -218,7 +219,7 @@ namespace Ralvaro.Tests
         [Fact]
         public void EDM_kontrol_oturum_acip_durumu_LISTEMK_satirina_yazar()
         {
-            Liste("r1.xml;7;1111111111;a@example.com;G-1");
+            Liste("r1.xml;7;1111111111;a@example.com;G-1", "r2.xml;8;2222222222;b@example.com;G-2");
             List<string> diyaloglar = null;
             var istekler = SoapSunucu(adres => diyaloglar = EkrandaCalistir(() =>
             {
@@ -228,14 +229,18 @@ namespace Ralvaro.Tests
             }),
                 "<LoginResponse xmlns=\"http://tempuri.org/\"><SESSION_ID>S-1</SESSION_ID></LoginResponse>",
                 "<GetSMMStatusResponse xmlns=\"http://tempuri.org/\"><SMM_STATUS><STATUS>PACKAGE - PROCESSING</STATUS></SMM_STATUS></GetSMMStatusResponse>",
+                "<GetSMMStatusResponse xmlns=\"http://tempuri.org/\"><SMM_STATUS><STATUS>SEND - SUCCEED</STATUS></SMM_STATUS></GetSMMStatusResponse>",
+                Hata("PDF hazır değil"),
                 "<LogoutResponse xmlns=\"http://tempuri.org/\"/>");
 
-            Assert.Empty(diyaloglar);
+            // Only the PDF's fault is shown.
+            Assert.Equal(new[] { "PDF hazır değil" }, diyaloglar);
             Assert.Contains("LoginRequest", istekler[0]);
             Assert.Contains("G-1", istekler[1]);
             Assert.Contains(">S-1<", istekler[1]);
-            Assert.Contains("LogoutRequest", istekler[2]);
-            Assert.Equal(new[] { "r1.xml;7;G-1;11;" }, LISTEMK());
+            Assert.Contains("LogoutRequest", istekler[4]);
+            // An accepted receipt stays accepted when only its PDF cannot be fetched.
+            Assert.Equal(new[] { "r1.xml;7;G-1;11;", "r2.xml;8;G-2;99;" }, LISTEMK());
         }
 
         [Fact]
@@ -266,6 +271,57 @@ namespace Ralvaro.Tests
             Assert.Equal("%PDF", File.ReadAllText(Path.Combine(Dizin, "r1.PDF")));
             // An accepted receipt, one with a voucher id, is written as approved.
             Assert.Equal(new[] { "r1.xml;7;G-1;99;" }, LISTEMK());
+        }
+
+        private static string Hata(string mesaj) => $"<s:Fault><faultcode>s:Client</faultcode><faultstring>{mesaj}</faultstring></s:Fault>";
+
+        /// <summary>The send writes a refused receipt's two-line message on its one LISTEMK line.</summary>
+        [Fact]
+        public void EDM_gonderim_mukerrer_belge_mesaji_LISTEMK_satirinda_tek_satir()
+        {
+            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
+            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
+            Liste("r1.xml;7;1111111111;a@example.com");
+            List<string> diyaloglar = null;
+            SoapSunucu(adres => diyaloglar = EkrandaCalistir(() =>
+            {
+                var s = new EdmESMMMService();
+                typeof(EdmESMMMService).GetField("Service", Ozel).SetValue(s, new Ralvaro.edmESMMMService.ESmmEDMPortClient(new BasicHttpBinding(), adres));
+                s.MakbuzGonder();
+            }),
+                "<LoginResponse xmlns=\"http://tempuri.org/\"><SESSION_ID>S-1</SESSION_ID></LoginResponse>",
+                "<CheckCounterResponse xmlns=\"http://tempuri.org/\"><COUNTER_LEFT>500</COUNTER_LEFT></CheckCounterResponse>",
+                Hata("Daha önce gönderdiğiniz belge numarası"),
+                "<LogoutResponse xmlns=\"http://tempuri.org/\"/>");
+
+            Assert.Single(diyaloglar);
+            Assert.Equal(new[] { "RALVARO_r1.xml;7;---;20;RALVARO_r1.xml Belge Numarası daha önceden gönderilmiş." }, LISTEMK());
+        }
+
+        [Fact]
+        public void DTP_gonderim_servis_hatasi_LISTEMK_satirinda_tek_satir()
+        {
+            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
+            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
+            Liste("r1.xml;7;1111111111;a@example.com");
+            List<string> diyaloglar = null;
+            SoapSunucu(adres => diyaloglar = EkrandaCalistir(() =>
+            {
+                var s = new dtpESMMMService();
+                typeof(dtpESMMMService).GetField("eSMMMService", Ozel).SetValue(s, new Ralvaro.dtpESMMServiceClient.IntegrationServiceSoapClient(new BasicHttpBinding(), adres));
+                typeof(dtpESMMMService).GetField("eFaturaService", Ozel).SetValue(s, new Ralvaro.pelteRelClient.IntegrationServiceSoapClient(new BasicHttpBinding(), adres));
+                s.MakbuzGonder();
+            }),
+                "<GetFormsAuthenticationTokenResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTokenResult>T-1</GetFormsAuthenticationTokenResult></GetFormsAuthenticationTokenResponse>",
+                "<GetFormsAuthenticationTicketResponse xmlns=\"http://tempuri.org/\"><GetFormsAuthenticationTicketResult>T-2</GetFormsAuthenticationTicketResult></GetFormsAuthenticationTicketResponse>",
+                "<PartnerAndCorporateContourInfoResponse xmlns=\"http://tempuri.org/\"><PartnerAndCorporateContourInfoResult><ServiceResult>Success</ServiceResult>" +
+                "<ContourInfos><ContourInfo><NetAmount>500</NetAmount></ContourInfo></ContourInfos></PartnerAndCorporateContourInfoResult></PartnerAndCorporateContourInfoResponse>",
+                "<SendSeVoucherDataResponse xmlns=\"http://tempuri.org/\"><SendSeVoucherDataResult><ServiceResult>Error</ServiceResult>" +
+                "<ServiceResultDescription>Alıcı bulunamadı</ServiceResultDescription><ErrorCode>3</ErrorCode><SeVouchersCount>0</SeVouchersCount><RecordId>0</RecordId>" +
+                "</SendSeVoucherDataResult></SendSeVoucherDataResponse>");
+
+            Assert.Single(diyaloglar);
+            Assert.Equal(new[] { "RALVARO_r1.xml;7;---;20;Bir Hata ile karşılaşıldı... Alıcı bulunamadı" }, LISTEMK());
         }
     }
 }

@@ -189,9 +189,9 @@ namespace Ralvaro.Classes.ESMMM
                 SMM_CONTENT_TYPE = SMM_CONTENT_TYPE.PDF
             };
 
-            var result = Service.GetSMM(getSMMRequest);
             try
             {
+                var result = Service.GetSMM(getSMMRequest);
                 // An empty result array silently writes nothing.
                 if (result.Length > 0)
                 {
@@ -364,10 +364,10 @@ namespace Ralvaro.Classes.ESMMM
                         using (var Writer = new StreamWriter(Dosya, true))
                         {
                             // Each line has the form file;index;guid;numeric result;message and is
-                            // read by the calling program. Here the message can still contain
-                            // newlines, which would split a record across lines.
+                            // read by the calling program. Newlines in the message are replaced
+                            // with spaces so that each record stays on a single line.
                             Writer.WriteLine(
-                                $"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc}");
+                                $"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc?.Replace('\n', ' ')}");
                             Writer.Close();
                         }
                     });

@@ -231,9 +231,9 @@ namespace Ralvaro.Classes.ESMMM
                     {
                         using (StreamWriter outputFile = new StreamWriter(Dosya, true))
                         {
-                            // Unlike MakbuzKontrolEt, newlines in the message are not flattened
-                            // here, so a multi-line error spans several list lines.
-                            outputFile.WriteLine($"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc}");
+                            // As in MakbuzKontrolEt, newlines in the message are replaced so
+                            // that each record stays on one line.
+                            outputFile.WriteLine($"{Path.GetFileName(s.Gonderilecek_Dosya)};{s.RalvaroIndex};{s.KayitGuid};{Convert.ToInt32(s.GonderimSonucu)};{s.Sonuc?.Replace('\n', ' ')}");
                             outputFile.Close(); ;
                         }
                     });
