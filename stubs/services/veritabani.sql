@@ -31,7 +31,8 @@ INSERT INTO tbl_SMMM (smmmodasicil, AdSoyad, gorevi, Durum) VALUES
     ('34078', 'FATMA ERDEM', 'Serbest Muhasebeci Mali Müşavir', '1');
 
 -- Declarations to be marked as sent (sqlBeyannameKontrolu); one row per example PDF in
--- stubs/host/beyanyonetici/Ralvaro_Beyannameler. donem is the first day of the period.
+-- stubs/host/beyanyonetici/Ralvaro_Beyannameler, and the SQL-mode test's SIGORTA row. donem is
+-- the first day of the period.
 CREATE TABLE BEYANNAME (
     beyannametur NVARCHAR(20),
     vergitc NVARCHAR(11),
@@ -42,6 +43,7 @@ INSERT INTO BEYANNAME (beyannametur, vergitc, donem, gonderildi) VALUES
     ('KDV1', '1234567890', '2024-01-01 00:00:00', 0),
     ('KDV1', '1234567890', '2024-02-01 00:00:00', 0),
     ('MUHSGK', '1234567890', '2024-01-01 00:00:00', 0),
+    ('SIGORTA', '1234567890', '2024-03-01 00:00:00', 0),
     ('KGECICI', '1234567890', '2024-01-01 00:00:00', 0),
     ('KDV1', '56789012468', '2024-01-01 00:00:00', 0),
     ('GGECICI', '56789012468', '2024-01-01 00:00:00', 0),

@@ -72,6 +72,8 @@ namespace Ralvaro.Tests
             Directory.CreateDirectory(yil);
             File.WriteAllText(Path.Combine(yil, "KDV1_1234567890_022024-022024-B.PDF"), "b");
             File.WriteAllText(Path.Combine(yil, "MUHSGK_1234567890_012024-012024-B.PDF"), "b");
+            // SIGORTA's number is its own, so the type name sent back is SIGORTA.
+            File.WriteAllText(Path.Combine(yil, "SIGORTA_1234567890_032024-032024-B.PDF"), "b");
             new clsSQLDb(Baglanti).SorguCalistir("UPDATE BEYANNAME SET gonderildi = 0");
 
             int firma = 0, satir = 0;
@@ -101,11 +103,11 @@ namespace Ralvaro.Tests
 
             Assert.Equal(3, firma);
             Assert.Equal("ALİ VURAL", smmm);
-            Assert.Equal(2, satir);
+            Assert.Equal(3, satir);
             Assert.Equal("ÖRNEK TİCARET LTD ŞTİ", unvan);
             Assert.Contains(Acilanlar, t => t.EndsWith(" - 1234567890"));
             var isaretli = Oku("SELECT beyannametur, donem FROM BEYANNAME WHERE gonderildi = 1 ORDER BY beyannametur");
-            Assert.Equal(new object[] { "KDV1", new DateTime(2024, 2, 1), "MUHSGK", new DateTime(2024, 1, 1) },
+            Assert.Equal(new object[] { "KDV1", new DateTime(2024, 2, 1), "MUHSGK", new DateTime(2024, 1, 1), "SIGORTA", new DateTime(2024, 3, 1) },
                 isaretli.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
         }
 

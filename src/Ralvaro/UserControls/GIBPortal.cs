@@ -147,22 +147,22 @@ namespace Ralvaro.UserControls
         MUH67 = 148,
 
         [System.ComponentModel.Description("MUH67EK-Muhtasar Beyanname Ek 2 Ek 3(GVK Geçici 67)")]
-        MUH67EK = 141,
+        MUH67EK = 217,
 
         [System.ComponentModel.Description("MUH70-G.V.K. Geçici 70. Md. Kapsamında Muhtasar Beyannam")]
-        MUH70 = 142,
+        MUH70 = 218,
 
         [System.ComponentModel.Description("KKDF-Kaynak Kullanımını Destekleme Fonu Kesintisi Bildi")]
-        KKDF = 145,
+        KKDF = 219,
 
         [System.ComponentModel.Description("GELIR67-G.V.K Geçici 67/11 inci Maddesine Göre İhtiyari Be")]
-        GELIR67 = 146,
+        GELIR67 = 220,
 
         [System.ComponentModel.Description("MEPKURUM-Mep İştirakçileri Kurumlar Vergisi Beyannamesi")]
-        MEPKURUM = 147,
+        MEPKURUM = 221,
 
         [System.ComponentModel.Description("OTV2A-Özel Tüketim Vergisi Beyannamesi 2A")]
-        OTV2A = 148,
+        OTV2A = 222,
 
         [System.ComponentModel.Description("ARACMYN-Araç Muayene")]
         ARACMYN = 149,
