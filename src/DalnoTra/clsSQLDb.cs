@@ -94,8 +94,8 @@ namespace DalnoTra
                     sConnection.Open();
                     if (DbKontrol)
                     {
-                        sConnection.ChangeDatabase("ORKATEMP");
                         DBKontrolEt();
+                        sConnection.ChangeDatabase("ORKATEMP");
                     }
 
                 }

@@ -81,8 +81,8 @@ namespace Ralvaro
                     sConnection.Open();
                     if (DbKontrol)
                     {
-                        sConnection.ChangeDatabase("ORKATEMP");
                         DBKontrolEt();
+                        sConnection.ChangeDatabase("ORKATEMP");
                     }
                 }
                 return true;
