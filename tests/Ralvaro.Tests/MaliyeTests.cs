@@ -210,13 +210,25 @@ namespace Ralvaro.Tests
             Assert.Equal(DBNull.Value, satirlar[1]["tahakkukyol"]);
         }
 
-        [Fact]
-        public void IslemeBasla_TarayiciAcilamazsaBeklemeBiter()
+        [Theory]
+        [InlineData(eGorev.VergiLevhasiIndir)]
+        [InlineData(eGorev.SGKIseGiris)]
+        public void IslemeBasla_TarayiciAcilamazsaBeklemeBiter(eGorev islem)
         {
             // IE's driver is not here, so no driver is made; the wait for the worker must end.
             ProgramTanimlar.Tarayici = browserSecenekleri.Ie;
-            ProgramTanimlar.Islem = eGorev.VergiLevhasiIndir;
-            try { EkrandaCalistir(() => MaliyeFormu().IslemeBasla()); }
+            ProgramTanimlar.Islem = islem;
+            ProgramTanimlar.AlanTanimlar = ProgramTanimlar.AlanTanimlar ?? new Alan_Tanimlari();
+            try
+            {
+                EkrandaCalistir(() =>
+                {
+                    if (islem == eGorev.SGKIseGiris)
+                        typeof(eSGKIslemleri).GetMethod("eSGKIslemleri_Shown", Gizli).Invoke(new eSGKIslemleri(new Form()), new object[] { null, EventArgs.Empty });
+                    else
+                        MaliyeFormu().IslemeBasla();
+                });
+            }
             catch
             {
                 // Releases a wait that never ended, so the test run can still finish.

@@ -358,6 +358,7 @@ namespace DalnoTra.Forms
         DataTable TopluGirisCikisBilgileriOku(cGecisScreen gecisScreen, SGKTopluSorgulamaBilgileri Bilgi)
         {
             int SayfaNo = 1;
+            bool SonrakiSayfa = true;
             string ListTableXPath = "//table[@role='grid']/tbody/tr";
             string RowXPath = "//tr[{0}]/td[@role='gridcell']";
             string LastPageSeekXPath = "//span[contains(@class,'-last')]";
@@ -366,7 +367,7 @@ namespace DalnoTra.Forms
             if (eMetods.In(webDriver.PageSource, "Kayıt bulunamadı"))
                 return TopluGirisBilgileri;
 
-            while (!eMetods.ElementBul(webDriver, OpenQA.Selenium.By.XPath(LastPageSeekXPath), gecisScreen).GetAttribute("class").Contains("disable") || SayfaNo == 1)
+            while (SonrakiSayfa)
             {
                 for (int SatirSayisi = eMetods.ElementleriBul(webDriver, OpenQA.Selenium.By.XPath(ListTableXPath), gecisScreen).Count(), i = 0; i <= SatirSayisi; i++)
                 {
@@ -417,7 +418,7 @@ namespace DalnoTra.Forms
                                     eMetods.Tikla(Bildirge.FindElement(OpenQA.Selenium.By.TagName("button")));
                                     gecisScreen.IcerikDegistir(Bilgi.KullaniciBilgileri.FirmaKodu + "\n" + TcKimlikNo + "-" + AdSoyad + "\nBildirge İndiriliyor!", "Bildirge İndiriyor!");
 
-                                    while (!FileWatcherParametreleri.DosyaBulundu)
+                                    while (!FileWatcherParametreleri.DosyaBulundu && !ProgramTanimlar.ProgramKapat)
                                     {
                                         Thread.Sleep(500);
                                         Application.DoEvents();
@@ -441,7 +442,8 @@ namespace DalnoTra.Forms
                         TopluGirisBilgileri.Rows.Add(new object[] { Bilgi.KullaniciBilgileri.FirmaKodu, (int)Bilgi.Yontem, ReferansNo, TcKimlikNo, AdSoyad, Tarih, IslemTarihi, FileWatcherParametreleri.DosyaAdi, false });
                 }
 
-                if (!eMetods.ElementBul(webDriver, OpenQA.Selenium.By.XPath(LastPageSeekXPath), gecisScreen).GetAttribute("class").Contains("disabled"))
+                SonrakiSayfa = !eMetods.ElementBul(webDriver, OpenQA.Selenium.By.XPath(LastPageSeekXPath), gecisScreen).GetAttribute("class").Contains("disabled");
+                if (SonrakiSayfa)
                 {
                     eMetods.Tikla(eMetods.ElementBul(webDriver, OpenQA.Selenium.By.XPath(NextPageSeekXPath), gecisScreen));
                 }
@@ -628,6 +630,8 @@ namespace DalnoTra.Forms
                     }
                     SGKIslemSonlandir(gecisScreen);
                 }
+                else
+                    ThreadIslemBitti = true;
             }
             catch (Exception e)
             {

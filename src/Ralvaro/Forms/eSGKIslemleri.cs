@@ -128,7 +128,9 @@ namespace Ralvaro.Forms
 
                 case Ralvaro.Classes.eGorev.SGKEBildirgeGonder:
                 case Ralvaro.Classes.eGorev.SGKEBildirgeV2:
-                    return SGK_EBildirgev2_Sitesine_Gir(SGKKullanici, gecisScreen);
+                    if (SGK_EBildirgev2_Sitesine_Gir(SGKKullanici, gecisScreen))
+                        return true;
+                    break;
 
                 case Ralvaro.Classes.eGorev.SGKGirisCikisSitesineGir:
                 case Ralvaro.Classes.eGorev.SGKIseGiris:
@@ -434,6 +436,7 @@ namespace Ralvaro.Forms
         private DataTable TopluGirisCikisBilgileriOku(cGecisScreen gecisScreen, SGKTopluSorgulamaBilgileri Bilgi)
         {
             int sayfade = 1;
+            bool SonrakiSayfa = true;
 
             string trNode = "//table[@role='grid']/tbody/tr";
             string tdNodePath = "//tr[{0}]/td[@role='gridcell']";
@@ -443,8 +446,7 @@ namespace Ralvaro.Forms
             if (eMetods.In(webDriver.PageSource, new string[] { "Kayıt bulunamadı" }))
                 return TopluGirisBilgileri;
 
-            while (!eMetods.ElementBul(webDriver, _By.XPath(lastNodePath), gecisScreen).GetAttribute("class").Contains("disable") ||
-                sayfade == 1)
+            while (SonrakiSayfa)
             {
                 int trSayisi = eMetods.ElementleriBul(webDriver, _By.XPath(trNode), gecisScreen).Count();
                 for (int trNoLoop = 0; trNoLoop <= trSayisi; trNoLoop++)
@@ -492,7 +494,7 @@ namespace Ralvaro.Forms
 
                                     eMetods.Tikla(tdNode.FindElement(_By.TagName("button")));
                                     gecisScreen.IcerikDegistir($"{Bilgi.KullaniciBilgileri.FirmaKodu}\n{TCKimlikNo}-{AdSoyad}\nBildirge İndiriliyor!", "Bildirge İndiriyor!");
-                                    while (!FileWatcherParametreleri.DosyaBulundu)
+                                    while (!FileWatcherParametreleri.DosyaBulundu && !ProgramTanimlar.ProgramKapat)
                                     {
                                         Thread.Sleep(500);
                                         Application.DoEvents();
@@ -523,7 +525,8 @@ namespace Ralvaro.Forms
 
                 }
 
-                if (!eMetods.ElementBul(webDriver, _By.XPath(lastNodePath), gecisScreen).GetAttribute("class").Contains("disabled"))
+                SonrakiSayfa = !eMetods.ElementBul(webDriver, _By.XPath(lastNodePath), gecisScreen).GetAttribute("class").Contains("disabled");
+                if (SonrakiSayfa)
                     eMetods.Tikla(eMetods.ElementBul(webDriver, _By.XPath(NextNodePath), gecisScreen));
 
                 sayfade += 1;
@@ -666,7 +669,10 @@ namespace Ralvaro.Forms
                     webDriver = eMethods.BrowserHazirla(ProgramTanimlar.Tarayici);
 
                 if (eMetods.IsNull(webDriver))
+                {
+                    ThreadIslemBitti = true;
                     return;
+                }
 
                 if (SGKSitesineGir(SGKKullanici, gecisScreen))
                 {
@@ -837,7 +843,7 @@ namespace Ralvaro.Forms
 
             try
             {
-                eMetods.Git(webDriver, $"https://uyg.sgk.gov.tr/EBorcuYoktur5510/amp/loginldap?j_username={SGKKullanici.KullaniciKodu}&isyeri_kod={SGKKullanici.IsYeriKodu}&j_password={SGKKullanici.SistemSifresi}&isyeri_sifre={SGKKullanici.IsYeriSifresi}&isyeri_guvenlik=0000&btnSubmit=Giri%FE");
+                eMetods.Git(webDriver, $"https://uyg.sgk.gov.tr/EBorcuYoktur5510/amp/loginldap?j_username={SGKKullanici.KullaniciKodu}&isyeri_kod={SGKKullanici.IsYeriKodu}&j_password={Uri.EscapeDataString(SGKKullanici.SistemSifresi)}&isyeri_sifre={Uri.EscapeDataString(SGKKullanici.IsYeriSifresi)}&isyeri_guvenlik=0000&btnSubmit=Giri%FE");
                 return true;
             }
             catch (Exception err)
