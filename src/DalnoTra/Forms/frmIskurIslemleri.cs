@@ -24,7 +24,7 @@ namespace DalnoTra.Forms
         public frmIskurIslemleri(Form Gonderen)
         {
             _GonderenForm = Gonderen;
-            if (!(ProgramTanimlar.CagiranProgram).In(CagiranProgram.Disardan))
+            if (File.Exists(ProgramTanimlar.program_ini))
             {
                 iniDosya = new INIFile(ProgramTanimlar.program_ini);
             }
@@ -363,14 +363,16 @@ namespace DalnoTra.Forms
                                     rich_uyarilar.AppendText("\nMeslek Erkek : " + MeslekDagilimi.IsKurMeslekErkek);
                                     rich_uyarilar.AppendText("\nMeslek Kadın : " + MeslekDagilimi.IsKurMeslekKadin);
                                     rich_uyarilar.AppendText("-------------------------------------------------------------------------------");
-                                    eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
                                     eMetods.Logla(e.Message, "Error");
                                 }));
                             }
+                            eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
+                            webDriver.SwitchTo().DefaultContent();
                             continue;
                         }
 
                         eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
+                        webDriver.SwitchTo().DefaultContent();
                         eMetods.KeyGonder(eMetods.ElementBul(webDriver, By.Id("ctl02_ctlCalisanErkekSayisi"), gecisScreen), MeslekDagilimi.IsKurMeslekErkek);
                         eMetods.KeyGonder(eMetods.ElementBul(webDriver, By.Id("ctl02_ctlCalisanKadinSayisi"), gecisScreen), MeslekDagilimi.IsKurMeslekKadin);
 

@@ -23,7 +23,7 @@ namespace Ralvaro.Forms
         public frmIskurIslemleri(Form Gonderen)
         {
             _GonderenForm = Gonderen;
-            if (ProgramTanimlar.CagiranProgram != CagiranProgram.Disardan)
+            if (File.Exists(ProgramTanimlar.program_ini))
             {
                 iniDosya = new INIFile(ProgramTanimlar.AlanTanimlar.XML_Dosya_Adi);
             }
@@ -209,7 +209,7 @@ namespace Ralvaro.Forms
                         if (XMLDokuman.SelectNodes("//KISI").Count == 0)
                         {
                             oDialog.Goster("Giriş/Çıkış olmadığı için İşlem sonuna geçiliyor!", "Dikkat");
-                            eMetods.JavaScriptCalistir(webDriver, "return 'use strict'; return __doPostBack('ctl02$ctl71$İşlem Sonu','')");
+                            eMetods.JavaScriptCalistir(webDriver, "'use strict'; return __doPostBack('ctl02$ctl71$İşlem Sonu','')");
                         }
                     }
                     catch (Exception Hata)
@@ -217,7 +217,7 @@ namespace Ralvaro.Forms
 
                         Hata.Message.Logla("Error", false);
                         oDialog.Goster("Giriş/Çıkış olmadığı için İşlem sonuna geçiliyor!", "Dikkat");
-                        eMetods.JavaScriptCalistir(webDriver, "return 'use strict'; return __doPostBack('ctl02$ctl71$İşlem Sonu','')");
+                        eMetods.JavaScriptCalistir(webDriver, "'use strict'; return __doPostBack('ctl02$ctl71$İşlem Sonu','')");
                     }
                 }
                 return;
@@ -289,7 +289,7 @@ namespace Ralvaro.Forms
                     while (webDriver.FindElements(By.XPath("//*[@id='ctl02_ctlGridMeslekBilgileri']/tbody//tr//td//input")).Count() > 0)
                     {
                         eMetods.JavaScriptCalistir(webDriver, "return WebForm_GetElementById('ctl02_ctlGridMeslekBilgileri_ctl02_LinkButton1').click()", 1000);
-                        eMetods.JavaScriptCalistir(webDriver, "return 'use strict'; return __doPostBack('ctl02$IskurPageCommand1$CommandItem_RemoveDS','')", 1000);
+                        eMetods.JavaScriptCalistir(webDriver, "'use strict'; return __doPostBack('ctl02$IskurPageCommand1$CommandItem_RemoveDS','')", 1000);
                     }
                     gecisScreen.IcerikDegistir("Meslek Bilgileri Dolduruluyor!", "UYARI");
                     System.Xml.XmlDocument XMLMeslekDagilim = new System.Xml.XmlDocument();
@@ -321,13 +321,15 @@ namespace Ralvaro.Forms
                                     rich_uyarilar.AppendText("\nMeslek Erkek : " + MeslekDagilimi.IsKurMeslekErkek);
                                     rich_uyarilar.AppendText("\nMeslek Kadın : " + MeslekDagilimi.IsKurMeslekKadin);
                                     rich_uyarilar.AppendText("-------------------------------------------------------------------------------");
-                                    eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
                                     Hata.Message.Logla("Error", false);
                                 }));
                             }
+                            eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
+                            webDriver.SwitchTo().DefaultContent();
                             continue;
                         }
                         eMetods.Tikla(eMetods.ElementBul(webDriver, By.LinkText("Ekle"), gecisScreen));
+                        webDriver.SwitchTo().DefaultContent();
                         eMetods.KeyGonder(eMetods.ElementBul(webDriver, By.Id("ctl02_ctlCalisanErkekSayisi"), gecisScreen), MeslekDagilimi.IsKurMeslekErkek);
                         eMetods.KeyGonder(eMetods.ElementBul(webDriver, By.Id("ctl02_ctlCalisanKadinSayisi"), gecisScreen), MeslekDagilimi.IsKurMeslekKadin);
                         eMetods.JavaScriptCalistir(webDriver, "return WebForm_GetElementById('ctl02_IskurPageCommand1_CommandItem_AddDS').click()", 1000);
