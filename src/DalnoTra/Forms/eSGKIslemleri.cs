@@ -357,7 +357,6 @@ namespace DalnoTra.Forms
         public DataTable TopluGirisBilgileri;
         DataTable TopluGirisCikisBilgileriOku(cGecisScreen gecisScreen, SGKTopluSorgulamaBilgileri Bilgi)
         {
-            int SayfaNo = 1;
             bool SonrakiSayfa = true;
             string ListTableXPath = "//table[@role='grid']/tbody/tr";
             string RowXPath = "//tr[{0}]/td[@role='gridcell']";
@@ -447,7 +446,6 @@ namespace DalnoTra.Forms
                 {
                     eMetods.Tikla(eMetods.ElementBul(webDriver, OpenQA.Selenium.By.XPath(NextPageSeekXPath), gecisScreen));
                 }
-                SayfaNo++;
             }
             return TopluGirisBilgileri;
         }

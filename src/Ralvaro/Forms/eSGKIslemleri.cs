@@ -435,7 +435,6 @@ namespace Ralvaro.Forms
         }
         private DataTable TopluGirisCikisBilgileriOku(cGecisScreen gecisScreen, SGKTopluSorgulamaBilgileri Bilgi)
         {
-            int sayfade = 1;
             bool SonrakiSayfa = true;
 
             string trNode = "//table[@role='grid']/tbody/tr";
@@ -528,8 +527,6 @@ namespace Ralvaro.Forms
                 SonrakiSayfa = !eMetods.ElementBul(webDriver, _By.XPath(lastNodePath), gecisScreen).GetAttribute("class").Contains("disabled");
                 if (SonrakiSayfa)
                     eMetods.Tikla(eMetods.ElementBul(webDriver, _By.XPath(NextNodePath), gecisScreen));
-
-                sayfade += 1;
             }
 
             return TopluGirisBilgileri;
