@@ -65,6 +65,14 @@ namespace Ralvaro.Tests
                 File.WriteAllText(Path.Combine(Dizin, s.Split(';')[0]), "<SMM><UUID>$ORKAGUID$</UUID><XSLT>$XSLTBASE64$</XSLT></SMM>");
         }
 
+        /// <summary>A standard XSLT and a list of one receipt, r1.xml, with no guid.</summary>
+        private void TekMakbuz()
+        {
+            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
+            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
+            Liste("r1.xml;7;1111111111;a@example.com");
+        }
+
         [Fact]
         public void Liste_satiri_dosya_index_alici_ve_istege_bagli_guid_verir_dosyasi_olmayan_atlanir()
         {
@@ -135,9 +143,7 @@ namespace Ralvaro.Tests
         [Fact]
         public void Hazir_kopya_varsa_kayit_hatali_sayilir_asli_yerinde_kalir()
         {
-            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
-            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
-            Liste("r1.xml;7;1111111111;a@example.com");
+            TekMakbuz();
             File.WriteAllText(Path.Combine(Dizin, "RALVARO_r1.xml"), "ESKI");
 
             var s = new EdmESMMMService();
@@ -279,9 +285,7 @@ namespace Ralvaro.Tests
         [Fact]
         public void EDM_gonderim_mukerrer_belge_mesaji_LISTEMK_satirinda_tek_satir()
         {
-            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
-            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
-            Liste("r1.xml;7;1111111111;a@example.com");
+            TekMakbuz();
             List<string> diyaloglar = null;
             SoapSunucu(adres => diyaloglar = EkrandaCalistir(() =>
             {
@@ -301,9 +305,7 @@ namespace Ralvaro.Tests
         [Fact]
         public void DTP_gonderim_servis_hatasi_LISTEMK_satirinda_tek_satir()
         {
-            Directory.CreateDirectory(Path.Combine(Dizin, "STD"));
-            File.WriteAllText(Path.Combine(Dizin, "STD", "eSMM.xsl"), "X");
-            Liste("r1.xml;7;1111111111;a@example.com");
+            TekMakbuz();
             List<string> diyaloglar = null;
             SoapSunucu(adres => diyaloglar = EkrandaCalistir(() =>
             {
