@@ -185,6 +185,7 @@ namespace DalnoTra
             {
                 #region Guncelleme Kontrol Et 
                 screen = new cGecisScreen(eGorev.ProgramGuncelle);
+                screen.Show();
                 //Program version link indir
                 Thread Version_Indirme = new Thread(() =>
                 {
@@ -261,7 +262,7 @@ namespace DalnoTra
                         if (Convert.ToInt32(ProgramTanimlar.ProgramVersion) < ProgramVer)
                         {
                             GuncellemeBaslat(ProgramTanimlar.ProgramDizini_Exe);
-                            screen.Hide();
+                            screen.BeginInvoke(new Action(screen.Hide));
                         }
                     }
                     screen.EkraniKapat();

@@ -244,6 +244,7 @@ namespace Ralvaro
                 //Program guncellenebilir mi degerlendirmesi
 
                 screen = new cGecisScreen(eGorev.ProgramGuncelle);
+                screen.Show();
 
                 Thread versionCheck = new Thread(new ThreadStart(() =>
                     {
@@ -321,7 +322,7 @@ namespace Ralvaro
                             if (Convert.ToInt32(ProgramTanimlar.ProgramVersion) < GuncelProgramVersion)
                             {
                                 GuncellemeBaslat(ProgramTanimlar.ProgramDizini_Exe);
-                                screen.Hide();
+                                screen.BeginInvoke(new Action(screen.Hide));
                             }
                         }
                         screen.EkraniKapat();
