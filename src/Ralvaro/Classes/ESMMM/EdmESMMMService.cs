@@ -240,9 +240,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzGonder()
         {
+            cGecisScreen gcs = new cGecisScreen();
             try
             {
-                cGecisScreen gcs = new cGecisScreen();
                 gcs.IcerikDegistir("Kayıtlar hazırlanıyor", "Bekleyiniz");
                 Application.DoEvents();
 
@@ -382,6 +382,7 @@ namespace Ralvaro.Classes.ESMMM
             }
             catch (Exception exp)
             {
+                gcs.EkraniKapat();
                 eMetods.Logla(exp.Message, exp.Message, true);
             }
 
@@ -393,9 +394,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzGoruntule()
         {
+            cGecisScreen gcs = new cGecisScreen();
             try
             {
-                cGecisScreen gcs = new cGecisScreen();
                 gcs.IcerikDegistir("Makbuz görüntülenmek için hazırlanıyor", "Bekleyiniz");
                 Application.DoEvents();
 
@@ -491,6 +492,7 @@ namespace Ralvaro.Classes.ESMMM
             }
             catch (Exception exp)
             {
+                gcs.EkraniKapat();
                 eMetods.Logla(exp.Message, exp.Message, true);
             }
 
@@ -502,9 +504,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzKontrolEt()
         {
+            cGecisScreen gcs = new cGecisScreen();
             try
             {
-                cGecisScreen gcs = new cGecisScreen();
                 gcs.IcerikDegistir("Kayıtlar hazırlanıyor", "Bekleyiniz");
                 Application.DoEvents();
 
@@ -566,6 +568,7 @@ namespace Ralvaro.Classes.ESMMM
             }
             catch (Exception exp)
             {
+                gcs.EkraniKapat();
                 eMetods.Logla(exp.Message, exp.Message, true);
             }
 

@@ -149,9 +149,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzGonder()
         {
+            cGecisScreen Form = new cGecisScreen();
             try
             {
-                cGecisScreen Form = new cGecisScreen();
                 Form.IcerikDegistir("Kayıtlar hazırlanıyor", "Bekleyiniz");
                 System.Windows.Forms.Application.DoEvents();
                 Login();
@@ -241,7 +241,7 @@ namespace Ralvaro.Classes.ESMMM
                 }
                 Form.EkraniKapat();
             }
-            catch (Exception ex) { eMetods.Logla(ex.Message, ex.Message, true); }
+            catch (Exception ex) { Form.EkraniKapat(); eMetods.Logla(ex.Message, ex.Message, true); }
         }
         /// <summary>
         /// Previews the first listed record only. Without a GUID it renders a local HTML page
@@ -250,9 +250,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzGoruntule()
         {
+            cGecisScreen Form = new cGecisScreen();
             try
             {
-                cGecisScreen Form = new cGecisScreen();
                 Form.IcerikDegistir("Makbuz görüntülenmek için hazırlanıyor", "Bekleyiniz");
                 System.Windows.Forms.Application.DoEvents();
                 ESMMM_Liste_Iceriklerini_Oku();
@@ -311,7 +311,7 @@ namespace Ralvaro.Classes.ESMMM
                 }
                 Form.EkraniKapat();
             }
-            catch (Exception ex) { eMetods.Logla(ex.Message, ex.Message, true); }
+            catch (Exception ex) { Form.EkraniKapat(); eMetods.Logla(ex.Message, ex.Message, true); }
         }
         /// <summary>
         /// Rechecks every listed record and downloads PDFs for those with a voucher id. It then
@@ -320,9 +320,9 @@ namespace Ralvaro.Classes.ESMMM
         /// </summary>
         public override void MakbuzKontrolEt()
         {
+            cGecisScreen Form = new cGecisScreen();
             try
             {
-                cGecisScreen Form = new cGecisScreen();
                 Form.IcerikDegistir("Kayıtlar hazırlanıyor", "Bekleyiniz");
                 System.Windows.Forms.Application.DoEvents();
                 ESMMM_Liste_Iceriklerini_Oku();
@@ -367,7 +367,7 @@ namespace Ralvaro.Classes.ESMMM
                 }
                 Form.EkraniKapat();
             }
-            catch (Exception ex) { eMetods.Logla(ex.Message, ex.Message, true); }
+            catch (Exception ex) { Form.EkraniKapat(); eMetods.Logla(ex.Message, ex.Message, true); }
         }
         /// <summary>
         /// The finalizer only clears the cached tickets. No service call is made.
