@@ -586,9 +586,7 @@ namespace DalnoTra.Forms
             }
             catch (Exception e)
             {
-                gecisScreen.EkraniKapat();
                 eMetods.Logla(e.Message, "Error");
-                ThreadIslemBitti = true;
                 return false;
             }
         }

@@ -648,9 +648,7 @@ namespace Ralvaro.Forms
             }
             catch (Exception err)
             {
-                gecisScreen.EkraniKapat();
                 eMetods.Logla(err.Message, "Error");
-                ThreadIslemBitti = true;
             }
 
             return false;
