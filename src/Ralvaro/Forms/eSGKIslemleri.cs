@@ -632,11 +632,11 @@ namespace Ralvaro.Forms
                 eMetods.KeyGonder(eMetods.ElementBul(webDriver, _By.Id("logForm:sontarih"), gecisScreen), Bilgi.BitisTarihi, true);
 
                 if (Bilgi.Yontem == SGKTopluGirisCikisYontem.Cikis)
-                    eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id(""), gecisScreen));
+                    eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id("logForm:_id151"), gecisScreen));
                 else
-                    eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id(""), gecisScreen));
+                    eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id("logForm:_id149"), gecisScreen));
 
-                eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id(""), gecisScreen));
+                eMetods.Tikla(eMetods.ElementBul(webDriver, _By.Id("logForm:btnList"), gecisScreen));
 
                 gecisScreen.IcerikDegistir($"{Bilgi.KullaniciBilgileri.FirmaKodu}\nGiriş/Çıkış Bilgisinin gelmesi bekleniyor!", "Bekleyiniz.");
                 eMetods.TarayiciBeklet(webDriver, 1000);
